@@ -6,6 +6,7 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Xml.Linq;
 using System.Reflection;
+using PCI_Mark_StructFuntion;
 
 namespace 极耳切割
 {
@@ -51,9 +52,9 @@ namespace 极耳切割
                 FormClassParam.fcMarkClass[i] = new JierMarkClass();
             }
             SchemePathInit(path);
-            // SchemePathInit on the line above sets fcLastPath, which is appended to path here, so
-            // the two calls must stay in this order.
-            ExcelPathInit(path + fcLastPath);
+            // SchemePathInit on the line above sets fcLastPath, a full path, so the two calls must
+            // stay in this order.
+            ExcelPathInit(fcLastPath);
             fcUserPower = UserPower.员工;
             return CardNum;
         }

@@ -114,6 +114,14 @@ namespace 极耳切割
        }
     }
 
-   
+    /// <summary>
+    /// 极耳编辑参数：极耳规格(FormClassParam.fcDicJierObj的键)与抬高量
+    /// </summary>
+    [Serializable]
+    public class JiPianSectionParam
+    {
+        public string sParam;
+        public float dElevate;
+    }
     
 }

@@ -1,12 +1,129 @@
+using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace 极耳切割
 {
     public partial class MainForm : Form
     {
-        public MainForm()
+        /// <summary>
+        /// 极耳表格，各控制卡的极片设置页共用
+        /// </summary>
+        public ExcelHelper eh;
+        private int iCardCount;
+        private UserControl_JiPianSetting[] jpSettings;
+        private UserControl_PowerFollowSetting[] pfSettings;
+        private UserControl_OtherSetting[] otherSettings;
+        private UserControl_TrackPreview[] trackPreviews;
+
+        public MainForm() : this(Application.StartupPath)
+        {
+        }
+
+        /// <summary>
+        /// 以path为程序目录载入参数、打开控制卡，每张卡一页
+        /// </summary>
+        public MainForm(string path)
         {
             InitializeComponent();
+            FormClassParam.fcMainForm = this;
+            FormClassParam.InitParams(path);
+            iCardCount = FormClassParam.InitMainProcess(path);
+            while (FormClassParam.fcQueueLog.Count > 0)
+            {
+                tbx_Log.AppendText(FormClassParam.fcQueueLog.Dequeue());
+            }
+            // 每张卡在工程目录下有自己的参数目录
+            for (int i = 0; i < iCardCount; i++)
+            {
+                string strSchemePath = FormClassParam.fcLastPath + "\\Card" + i;
+                Directory.CreateDirectory(strSchemePath);
+                FormClassParam.fcMarkClass[i].InitParam(strSchemePath);
+            }
+            eh = new ExcelHelper(FormClassParam.fcLastPath + FormClassParam.fcExcelPath);
+
+            jpSettings = new UserControl_JiPianSetting[iCardCount];
+            pfSettings = new UserControl_PowerFollowSetting[iCardCount];
+            otherSettings = new UserControl_OtherSetting[iCardCount];
+            trackPreviews = new UserControl_TrackPreview[iCardCount];
+            for (int i = 0; i < iCardCount; i++)
+            {
+                TabControl tabControl = new TabControl();
+                tabControl.Location = new System.Drawing.Point(3, 3);
+                tabControl.Size = new System.Drawing.Size(1200, 730);
+                jpSettings[i] = new UserControl_JiPianSetting();
+                pfSettings[i] = new UserControl_PowerFollowSetting();
+                UserControl_LensCalSetting lensCalSetting = new UserControl_LensCalSetting();
+                otherSettings[i] = new UserControl_OtherSetting();
+                AddPage(tabControl, "极片设置", jpSettings[i]);
+                AddPage(tabControl, "动态切割", pfSettings[i]);
+                AddPage(tabControl, "振镜校正", lensCalSetting);
+                AddPage(tabControl, "其他设置", otherSettings[i]);
+
+                trackPreviews[i] = new UserControl_TrackPreview();
+                trackPreviews[i].Location = new System.Drawing.Point(1210, 25);
+
+                TabPage page = new TabPage("激光" + (i + 1));
+                page.Controls.Add(tabControl);
+                page.Controls.Add(trackPreviews[i]);
+                tabControl_Card.TabPages.Add(page);
+
+                jpSettings[i].InitParam(i, eh, FormClassParam.fcLastPath + FormClassParam.fcExcelPath);
+                pfSettings[i].InitParam(i);
+                lensCalSetting.InitLensCal(i);
+            }
+            this.Load += new EventHandler(MainForm_Load);
+        }
+
+        private void AddPage(TabControl tabControl, string text, Control control)
+        {
+            TabPage page = new TabPage(text);
+            page.Controls.Add(control);
+            tabControl.TabPages.Add(page);
+        }
+
+        /// <summary>
+        /// 其他设置页与预览要向控件Invoke，窗体载入时生成控件句柄后再初始化
+        /// </summary>
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            for (int i = 0; i < iCardCount; i++)
+            {
+                if (otherSettings[i].Handle != IntPtr.Zero && trackPreviews[i].Handle != IntPtr.Zero)
+                {
+                    otherSettings[i].InitParam(i);
+                    trackPreviews[i].InitParam(i);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 按保存的参数和当前表格刷新各卡的极片设置页与动态切割页
+        /// </summary>
+        public void UpdateUserControl()
+        {
+            for (int i = 0; i < iCardCount; i++)
+            {
+                jpSettings[i].InitParam(i, eh, FormClassParam.fcLastPath + FormClassParam.fcExcelPath);
+                pfSettings[i].InitParam(i);
+            }
+        }
+
+        /// <summary>
+        /// 红光预览时禁用、结束后启用预览以外的控件
+        /// </summary>
+        public void UpdateUI(bool bEnable)
+        {
+            foreach (TabPage page in tabControl_Card.TabPages)
+            {
+                foreach (Control control in page.Controls)
+                {
+                    if (!(control is UserControl_TrackPreview))
+                    {
+                        control.Enabled = bEnable;
+                    }
+                }
+            }
         }
     }
 }

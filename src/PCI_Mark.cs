@@ -72,6 +72,78 @@ namespace 极耳切割
         [FieldOffset(32)]
         public float flen2;                           //APT中垂线最大速度时候的长度
     };
+    //打标笔
+    public struct ELW_MARK_PEN
+    {
+        public float fSpeed;
+        public float fPower;
+        public float fFreq;
+        public int usMarkPulseWidth;
+        public int sLaserOnDelay;
+        public int sLaserOffDelay;
+        public int usDelay;
+    };
+    //镜头校正参数
+    [StructLayout(LayoutKind.Sequential)]
+    public struct ELW_OPTIC_SETTING
+    {
+        public float fAreaSize;
+        public float fOffsetX;
+        public float fOffsetY;
+        public float fGainX;
+        public float fGainY;
+        public float fRotateAngle;
+        public float fRotateX;
+        public float fRotateY;
+        public int bXInvert;
+        public int bYInvert;
+        public int bXYFlip;
+        public int bCorrectionHardware;
+        public double dFocus;
+        public double dGapX_L;
+        public double dGapX_R;
+        public double dGapY_T;
+        public double dGapY_B;
+        public double dTrapeX_L;
+        public double dTrapeX_R;
+        public double dTrapeY_T;
+        public double dTrapeY_B;
+        public double dParalX;
+        public double dParalY;
+    };
+    //打标对象：1直线，3圆弧，6编码器直线
+    public struct TKPCI_Object
+    {
+        public float fLineStartPointX;
+        public float fLineStartPointY;
+        public float fLineEndPointX;
+        public float fLineEndPointY;
+        public float fCenterPointX1;
+        public float fCenterPointY1;
+        public float fR1;
+        public float fStartAngle;
+        public float fRotAngle;
+        public ELW_MARK_PEN Pen;
+        public int iObjectIndex;
+        public int iType;
+    };
+    //打标对象集合，iWave为所用波形
+    public struct TKPCI_ObjectList
+    {
+        public TKPCI_Object[] obj;
+        public int iObjectCounts;
+        public int iWave;
+    };
+    //功率跟随：速度范围内的功率与频率
+    public struct TKPCI_SetPower
+    {
+        public float fPowerMin;
+        public float fPowerMax;
+        public float fFreqMin;
+        public float fFreqMax;
+        public float pipeSpeed;
+        public float pipeSpeedMin;
+    };
     #endregion
 
     /// <summary>
@@ -564,5 +636,212 @@ namespace 极耳切割
         public float fJCScale;
         public float fMarkHoleScale;
     };
+    //高级设置参数
+    public struct AdvanceSettingParam
+    {
+        public float dPipelineSpeed;
+        public float dLaser1JiErSpeed;
+        public float dLaser1JCSpeed;
+        public float dLaser2JiErSpeed;
+        public float dLaser2JCSpeed;
+        public bool bDSWait;
+        public float dDoubleStationLength;
+        public float dSensorDistance;
+        public float dRejectsLineLength;
+        public float dMinRejectsLineLength;
+        public int iRejectsOverNum;
+        public bool bEnergySpeedFollow;
+        public bool bFreSpeedFollow;
+        public float dPipelineLowSpeed;
+        public bool bCutOver;
+        public bool bCutOut;
+        public float dCutOOLineHeight;
+        public float dCutOOLineWidth;
+        public float dCutOOFillet;
+        public float dCutOOLineTrans;
+        public float dCutOutAngle;
+        public int iRejectsOver2;
+        public float dCutOOLineHeight2;
+        public int iRejectsOver3;
+        public bool bIntervalCoatingCraft;
+        public bool bLocationLevelDistance;
+    };
+    //现场设备参数
+    public struct DeviceParam
+    {
+        public float dEncoderAddr1;
+        public float dCoderRatio1;
+        public int iPipelineDirection1;
+        public float dEncoderAddr2;
+        public float dCoderRatio2;
+        public int iPipelineDirection2;
+        public bool bRedLightAuto;
+        public bool bLaser1RedLight;
+        public bool bLaser2RedLight;
+        public int iMarkCount;
+    };
+    //极耳尺寸，文件中只存前9项
+    public struct JierSizeParams
+    {
+        public float fJierHeight;
+        public float fJierTopWidth;
+        public float fJierBottomWidth;
+        public float fLeftTopRadius;
+        public float fRightTopRadius;
+        public float fLeftBottomRadius;
+        public float fRightBottomRadius;
+        public float fRotAngle;
+        public int iJierMode;
+        public float fJierFrontLine { get; set; }
+        public float fJierBackLine { get; set; }
+        public float fTotalLen { get; set; }
+    };
+    //阶梯参数：五段速度与功率，最小频率
+    public struct LadderParam
+    {
+        public float fFirstPipeS;
+        public float fFirstPowerM;
+        public float fSecondPipeS;
+        public float fSecondPowerM;
+        public float fThirdPipeS;
+        public float fThirdPowerM;
+        public float fFourthPipeS;
+        public float fFourthPowerM;
+        public float fFifthPipeS;
+        public float fFifthPowerM;
+        public float fMinFre;
+    };
+    //极片参数
+    public struct JiPianParam2
+    {
+        public bool bUserJiEr;
+        public int iBeginSection;
+        public float fRealityLen;
+    };
+    //激光参数
+    public struct LaserParam
+    {
+        public float dLaserSpeed;
+        public float dLaserPower;
+        public float dLaserFre;
+        public float dLaserDutyCycle;
+        public float dLaserPulseWidth;
+        public float dLaserOnDelay;
+        public float dCornerDelay;
+        public float dLaserOffDelay;
+        public float dMarkDelay;
+        public float dMoveSpeed;
+        public float dMoveDelay;
+    };
+    //振镜校正参数
+    public struct LensCalParam
+    {
+        public float dMarkRange;
+        public float dOffsetX;
+        public float dOffsetY;
+        public float dPercenX;
+        public float dPercenY;
+        public float dRotateAngle;
+        public float dRotateX;
+        public float dRotateY;
+        public bool bDirectionX;
+        public bool bDirectionY;
+        public bool bExchangeXY;
+        public float dDrumCalPlusX;
+        public float dDrumCalPlusY;
+        public float dDrumCalMinusX;
+        public float dDrumCalMinusY;
+        public float dTrapezoidCalMinusX;
+        public float dTrapezoidCalMinusY;
+        public float dTrapezoidCalPlusX;
+        public float dTrapezoidCalPlusY;
+        public float dParallelogramCalX;
+        public float dParallelogramCalY;
+    };
+    //标记孔参数
+    public struct MarkHoleParam
+    {
+        public bool bMHEnable;
+        public int iMHType;
+        public int iMHLocation;
+        public int iMHSection;
+        public float fFrontDis;
+        public float fJiErDis;
+        public float fMHDepth;
+        public float fDiameter;
+        public float fArcRadius;
+        public int iStack;
+        public float fStackVerDis;
+    };
+    //编码器IO参数
+    public struct IOParam
+    {
+        public float fDelayDis;
+        public float fPulseWidth;
+        public float fDelayTime;
+        public float fFrontDis;
+    };
+    //其他设置参数
+    public struct OtherSettingParam
+    {
+        public float fDiameter;
+        public float fCoderPulse;
+        public float fCoderMul;
+        public float fJPTheoryLen;
+        public float fJPRealityLen;
+        public int iPipelineDirection;
+        public float fPipelineSpeedMax;
+        public float fPipelineSpeedMin;
+        public float fJiErCutSpeed;
+        public float fBaseCutSpeed;
+        public bool bCutOverEnable;
+        public float fCutOverLH;
+        public float fCutOverR;
+        public float fCutOverLDis;
+        public float fCutOverAngle;
+        public float fCutOverPower;
+        public float fCutOverFre;
+        public bool bCutOutEnable;
+        public float fCutOutLH;
+        public float fCutOutR;
+        public float fCutOutLDis;
+        public float fCutOutAngle;
+        public float fCutOutPower;
+        public float fCutOutFre;
+        public int iPulseWidthIndex;
+    };
+    //激光器类型参数
+    public struct LaserTypeParam
+    {
+        public string strName;
+        public int iPulseWidth;
+        public float fEnergyLimit;
+        public float fCenterFre;
+        public float fSpotDiameter;
+    };
+    //极耳各段速度
+    public struct JiErPartSpeedSetting
+    {
+        public float fTJSpeed;
+        public float fLJSpeed;
+        public float fRJSpeed;
+        public float fLSSpeed;
+        public float fRSSpeed;
+        public float fLBSpeed;
+        public float fRBSpeed;
+        public float fLLSpeed;
+        public float fRLSpeed;
+        public float fMHSpeed;
+    };
     #endregion
+}
+
+namespace PCI_Mark_StructFuntion
+{
+    //控制卡
+    public struct ELW_PCICARD
+    {
+        public int iPCICardID;
+        public int iTKCardNum;
+    };
 }

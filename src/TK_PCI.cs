@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using static PCI_Mark.PCI_Mark_BufferInstruction;
-using static 激光器.LaseControl;
+using static 极耳切割.PCI_Mark_BufferInstruction;
 
 namespace 极耳切割
 {
@@ -75,7 +74,7 @@ namespace 极耳切割
             {
                 TKPCI_BufferCommand_MarkStart(ulCardNumber, BufferDatas, ref iAddrIndex);
             }
-            TKPCI_BufferCommand_SetPower(ulCardNumber, mp.fPower, BufferDatas, ref iAddrIndex);
+            PCI_Mark_BufferInstruction.TKPCI_BufferCommand_SetPower(ulCardNumber, mp.fPower, BufferDatas, ref iAddrIndex);
             TKPCI_BufferCommand_GotoScanPos(ulCardNumber, objs.fLineStartPointX, objs.fLineStartPointY, BufferDatas, ref iAddrIndex, para);
             TKPCI_BufferCommand_MarkGateOpen(ulCardNumber, BufferDatas, ref iAddrIndex);
             // This pause comes after opening the gate and before the first vector; the cut-out
@@ -200,7 +199,7 @@ namespace 极耳切割
             TKPCI_BufferCommand_SetCmdSignStart(ulCardNumber, BufferDatas, ref iAddrIndex);
             TKPCI_BufferCommand_SetFreq(ulCardNumber, mp.fFreq, BufferDatas, ref iAddrIndex);
             TKPCI_BufferCommand_MarkStart(ulCardNumber, BufferDatas, ref iAddrIndex);
-            TKPCI_BufferCommand_SetPower(ulCardNumber, mp.fPower, BufferDatas, ref iAddrIndex);
+            PCI_Mark_BufferInstruction.TKPCI_BufferCommand_SetPower(ulCardNumber, mp.fPower, BufferDatas, ref iAddrIndex);
             TKPCI_BufferCommand_GotoScanPos(ulCardNumber, objs.fLineStartPointX, objs.fLineStartPointY, BufferDatas, ref iAddrIndex, para);
             TKPCI_BufferCommand_MarkGateOpen(ulCardNumber, BufferDatas, ref iAddrIndex);
             TKPCI_BufferCommand_WaitTime(ulCardNumber, 500, BufferDatas, ref iAddrIndex);
@@ -273,7 +272,7 @@ namespace 极耳切割
         //设置标刻笔
         public static int TKPCI_BufferCommand_SetMarkPen(int ulCardNumber,ELW_MARK_PEN pen, ref byte[] BufferDatas, ref int iAddrIndex)
         {
-            TKPCI_BufferCommand_SetPower(ulCardNumber, pen.fPower, BufferDatas, ref iAddrIndex);
+            PCI_Mark_BufferInstruction.TKPCI_BufferCommand_SetPower(ulCardNumber, pen.fPower, BufferDatas, ref iAddrIndex);
             TKPCI_BufferCommand_SetFreq(ulCardNumber, pen.fFreq, BufferDatas, ref iAddrIndex);
             TKPCI_BufferCommand_SetMarkSpeed(ulCardNumber, pen.fSpeed, BufferDatas, ref iAddrIndex);
             return 0;
@@ -794,7 +793,7 @@ namespace 极耳切割
             TKPCI_BufferCommand_SetCmdSignStart(ulCardNumber, BufferDatas, ref iAddrIndex);
             TKPCI_BufferCommand_SetFreq(ulCardNumber, mp.fFreq, BufferDatas, ref iAddrIndex);
             TKPCI_BufferCommand_MarkStart(ulCardNumber, BufferDatas, ref iAddrIndex);
-            TKPCI_BufferCommand_SetPower(ulCardNumber, mp.fPower, BufferDatas, ref iAddrIndex);
+            PCI_Mark_BufferInstruction.TKPCI_BufferCommand_SetPower(ulCardNumber, mp.fPower, BufferDatas, ref iAddrIndex);
             // With cut-over enabled the head parks fCutOverLH above the optic offset in Y.
             if (OSParam.bCutOverEnable)
             {
@@ -938,7 +937,7 @@ namespace 极耳切割
             TKPCI_BufferCommand_SetCmdSignStart(ulCardNumber, BufferDatas, ref iAddrIndex);
             TKPCI_BufferCommand_SetFreq(ulCardNumber, mp.fFreq, BufferDatas, ref iAddrIndex);
             TKPCI_BufferCommand_MarkStart(ulCardNumber, BufferDatas, ref iAddrIndex);
-            TKPCI_BufferCommand_SetPower(ulCardNumber, mp.fPower, BufferDatas, ref iAddrIndex);
+            PCI_Mark_BufferInstruction.TKPCI_BufferCommand_SetPower(ulCardNumber, mp.fPower, BufferDatas, ref iAddrIndex);
 
             TKPCI_Object objs = objectList.obj[0];
             TKPCI_BufferCommand_GotoScanPos(ulCardNumber, objs.fLineStartPointX, objs.fLineStartPointY, BufferDatas, ref iAddrIndex, para);

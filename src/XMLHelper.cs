@@ -15,6 +15,10 @@ namespace 极耳切割
         private string xmlPath;
         private System.Xml.Linq.XElement cfg;
 
+        public XMLHelper()
+        {
+        }
+
         public XMLHelper(string path)
         {
             // Any failure while reading, including malformed XML, replaces the file with an empty

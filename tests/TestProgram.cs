@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using 极耳切割;
+
+namespace Tests
+{
+    /// <summary>
+    /// Starts the program on a copy of the shipped data in a temp folder, as Program.Main would.
+    /// </summary>
+    static class TestProgram
+    {
+        public static MainForm Start(out string dir, Action<string> prepare = null)
+        {
+            dir = NewDataFolder();
+            if (prepare != null)
+            {
+                prepare(dir);
+            }
+            // Each start is a new process in real use; the tab dictionary is per process.
+            FormClassParam.fcDicJierObj.Clear();
+            MainForm form = new MainForm(dir);
+            form.Show();
+            Pump();
+            return form;
+        }
+
+        public static string NewDataFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "jier" + Guid.NewGuid().ToString("N"));
+            FormClassParam.CopyFolder(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JiErProjects"), dir + "/JiErProjects");
+            return dir;
+        }
+
+        public static string CardFolder(string dir, int card)
+        {
+            return dir + "/JiErProjects/Test/Card" + card;
+        }
+
+        /// <summary>
+        /// Runs the message loop, so that worker threads' Invoke calls get through, until the
+        /// condition holds.
+        /// </summary>
+        public static void Pump(Func<bool> until = null, int timeoutMs = 30000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            while (until != null && !until() && DateTime.Now < end);
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+        }
+    }
+}
