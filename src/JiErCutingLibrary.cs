@@ -184,10 +184,10 @@ namespace 极耳切割
                             iDatas[k] = SourceDatas[i, 512 * j + k];
                         }
 
+                        // The last page adds blocks 0 to iLastPageLen.
                         if (i == iPage - 1 && j < iLastPageLen + 1)
                         {
                             queue.Enqueue(iDatas);
-                            break;
                         }
                         else if (i != iPage - 1)
                         {

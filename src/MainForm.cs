@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace 极耳切割
@@ -15,6 +17,8 @@ namespace 极耳切割
         private UserControl_PowerFollowSetting[] pfSettings;
         private UserControl_OtherSetting[] otherSettings;
         private UserControl_TrackPreview[] trackPreviews;
+        private JiErCutingLibrary cutLibrary = new JiErCutingLibrary();
+        private bool[] bStop;
 
         public MainForm() : this(Application.StartupPath)
         {
@@ -46,6 +50,7 @@ namespace 极耳切割
             pfSettings = new UserControl_PowerFollowSetting[iCardCount];
             otherSettings = new UserControl_OtherSetting[iCardCount];
             trackPreviews = new UserControl_TrackPreview[iCardCount];
+            bStop = new bool[iCardCount];
             for (int i = 0; i < iCardCount; i++)
             {
                 TabControl tabControl = new TabControl();
@@ -66,6 +71,11 @@ namespace 极耳切割
                 TabPage page = new TabPage("激光" + (i + 1));
                 page.Controls.Add(tabControl);
                 page.Controls.Add(trackPreviews[i]);
+                AddButton(page, 0, "开始", i, MarkStart);
+                AddButton(page, 1, "停止", i, MarkStop);
+                AddButton(page, 2, "出头废片", i, card => FormClassParam.fcMarkClass[card].CutOut_MarkFly(card));
+                AddButton(page, 3, "出尾废片", i, card => FormClassParam.fcMarkClass[card].CutOver_MarkFly(card));
+                AddButton(page, 4, "出头废片直接打标", i, card => FormClassParam.fcMarkClass[card].CutOut(card));
                 tabControl_Card.TabPages.Add(page);
 
                 jpSettings[i].InitParam(i, eh, FormClassParam.fcLastPath + FormClassParam.fcExcelPath);
@@ -80,6 +90,66 @@ namespace 极耳切割
             TabPage page = new TabPage(text);
             page.Controls.Add(control);
             tabControl.TabPages.Add(page);
+        }
+
+        /// <summary>
+        /// 生产按钮，动作在后台线程执行
+        /// </summary>
+        private void AddButton(TabPage page, int index, string text, int iCard, Action<int> action)
+        {
+            Button button = new Button();
+            button.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            button.Location = new System.Drawing.Point(1220 + index % 2 * 195, 420 + index / 2 * 45);
+            button.Size = new System.Drawing.Size(185, 35);
+            button.Text = text;
+            button.Click += (sender, e) =>
+            {
+                Thread thread = new Thread(() => action(iCard));
+                thread.IsBackground = true;
+                thread.Start();
+            };
+            page.Controls.Add(button);
+        }
+
+        /// <summary>
+        /// 开始切割：下发起始参数，生成飞行切割数据并保存为MarkFly.dat，生成出头、出尾废片数据，
+        /// 再在控制卡空闲时逐包发送MarkFly.dat
+        /// </summary>
+        private void MarkStart(int iCard)
+        {
+            JierMarkClass markClass = FormClassParam.fcMarkClass[iCard];
+            bStop[iCard] = false;
+            markClass.MarkStart(iCard);
+            markClass.DatasTransmit(iCard, false);
+            markClass.jmcThreadSaveDat = new Thread(() => markClass.ThreadSaveDat(iCard));
+            markClass.jmcThreadSaveDat.Start();
+            markClass.jmcThreadSaveDat.Join();
+            markClass.CutOut_MarkFly_Generate(iCard);
+            markClass.CutOver_MarkFly_Generate(iCard);
+
+            byte[] datas = File.ReadAllBytes(markClass.jmcDatPath);
+            int iPage = datas.Length / 131072;
+            markClass.ClearArray();
+            Buffer.BlockCopy(datas, 0, FormClassParam.fcDatas128K, 0, iPage * 131072);
+            Queue<byte[]> queue = cutLibrary.GenerateDatas(FormClassParam.fcDatas128K, iPage, markClass.jmcIAddrIndex / 512);
+            ulong iState = 0;
+            while (queue.Count > 0 && !bStop[iCard])
+            {
+                PCI_Mark_BufferInstruction.TKPCI_GetCardState(iCard, ref iState);
+                if ((iState & 0x01) == 0)
+                {
+                    cutLibrary.SendBufferDatas(iCard, queue.Dequeue());
+                }
+            }
+        }
+
+        /// <summary>
+        /// 停止切割
+        /// </summary>
+        private void MarkStop(int iCard)
+        {
+            bStop[iCard] = true;
+            cutLibrary.StopCut(iCard);
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using 极耳切割;
@@ -53,9 +55,39 @@ namespace Tests
             while (until != null && !until() && DateTime.Now < end);
         }
 
+        public static Button Button(Control parent, string text)
+        {
+            return parent.Controls.OfType<Button>().First(b => b.Text == text);
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+        }
+    }
+
+    /// <summary>
+    /// What the TK_PCI stand-in's cards were sent.
+    /// </summary>
+    static class Card
+    {
+        [DllImport("TK_PCI.dll")]
+        private static extern long TKPCI_Stub_Sent(int id, byte[] dest, int max);
+        [DllImport("TK_PCI.dll")]
+        public static extern int TKPCI_Stub_Stops(int id);
+        [DllImport("TK_PCI.dll")]
+        public static extern void TKPCI_Stub_Clear(int id);
+
+        public static long SentBytes(int id)
+        {
+            return TKPCI_Stub_Sent(id, null, 0);
+        }
+
+        public static byte[] Sent(int id)
+        {
+            byte[] sent = new byte[SentBytes(id)];
+            TKPCI_Stub_Sent(id, sent, sent.Length);
+            return sent;
         }
     }
 }
