@@ -38,6 +38,7 @@ namespace 极耳切割
                     fcPCICard = new ELW_PCICARD[iCardNum];
                     for (int i = 0; i < iCardNum; i++)
                     {
+                        fcPCICard[i].iPCICardID = i;
                         // The card must be opened before its direction, 32-bit mode and card
                         // number are set or read.
                         if (PCI_Mark_DirectInstruction.TKPCI_OpenCard1(fcPCICard[i].iPCICardID) != -1)

@@ -140,7 +140,7 @@ namespace 极耳切割
                     jsParam.fRightTopRadius = float.Parse(dtSource.Rows[m][8].ToString());
                     jsParam.fLeftBottomRadius = float.Parse(dtSource.Rows[m][9].ToString());
                     jsParam.fRightBottomRadius = float.Parse(dtSource.Rows[m][10].ToString());
-                    jsParam.fJierBackLine = (float.Parse(DGView.Rows[m].Cells[1].Value.ToString()) - float.Parse(DGView.Rows[j].Cells[5].Value.ToString()));
+                    jsParam.fJierBackLine = (float.Parse(DGView.Rows[m].Cells[1].Value.ToString()) - float.Parse(DGView.Rows[m].Cells[5].Value.ToString()));
                     FormClassParam.fcMarkClass[iCardNum].jmcJiErSizeParams.Add(jsParam);
                     // Each pass overwrites these heights. After the loop they come from the last
                     // row in rotated order. Example: tab height 20, fLJHeight 5 and fLBHeight 3

@@ -164,7 +164,7 @@ namespace 极耳切割
             pfParam.fRBHeight = (float)numUD_RBH.Value;
 
             cpRJ.fHeight = (float)Math.Round(fHLimit - pfParam.fRBHeight, 1);
-            LJParamShow(cpRJ);
+            RJParamShow(cpRJ);
 
             numUD_RSH.Value = (decimal)Math.Round(fHLimit - pfParam.fRJHeight - pfParam.fRBHeight, 1);
         }
