@@ -1,5 +1,8 @@
+using System;
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using 极耳切割;
 
@@ -7,6 +10,69 @@ namespace Tests
 {
     public class TabTableTests
     {
+        [Fact]
+        public void LoadsEditsGeneratesCalibratesAndSavesTheCardsSheet()
+        {
+            string dir;
+            MainForm form = TestProgram.Start(out dir);
+            string xlsx = FormClassParam.fcLastPath + FormClassParam.fcExcelPath;
+            UserControl_JiPianSetting page = TestProgram.Show(new UserControl_JiPianSetting());
+            page.InitParam(0, form.eh, xlsx);
+            DataGridView grid = TestProgram.Field<DataGridView>(page, "DGView");
+            Func<int, string[]> column = c => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[c].Value.ToString()).ToArray();
+            Assert.Equal(new[] { "30", "31", "32", "33", "34" }, column(5));
+            Assert.NotNull(TestProgram.Field<PictureBox>(page, "picBox_JiErSize").Image);
+
+            // A new bottom width recomputes the gap and the side angle: atan(2 × 20 / (32 − 20 − 1 − 1)).
+            grid.Rows[0].Cells[5].Value = "32";
+            page.GetType().GetMethod("DGView_CellEndEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(page, new object[] { grid, new DataGridViewCellEventArgs(5, 0) });
+            Assert.Equal("28", grid.Rows[0].Cells[2].Value.ToString());
+            Assert.Equal("75.96", grid.Rows[0].Cells[6].Value.ToString());
+
+            // Three tabs grown by 1 mm each from the sheet's first tab, reversed, then the first
+            // deleted.
+            TestProgram.Field<ComboBox>(page, "cbx_JiErCount").SelectedIndex = 2;
+            TestProgram.Field<NumericUpDown>(page, "numUD_WidthGrowing").Value = 1;
+            TestProgram.Field<Button>(page, "btn_Create").PerformClick();
+            Assert.Equal(new[] { "30", "31", "32" }, column(5));
+            Assert.Equal(new[] { "60", "61", "62" }, column(1));
+            TestProgram.Field<Button>(page, "btn_Reverse").PerformClick();
+            Assert.Equal(new[] { "32", "31", "30" }, column(5));
+            // Mono's bound grid takes away its last row whichever row is removed, so only the count
+            // and the renumbering are checked.
+            TestProgram.Field<Button>(page, "btn_DeleteSelected").PerformClick();
+            Assert.Equal(new[] { "1", "2" }, column(0));
+            string[] kept = column(5);
+
+            TestProgram.Field<ComboBox>(page, "cbx_BeginSection").SelectedIndex = 1;
+            TestProgram.Field<CheckBox>(page, "chBox_UserJiEr").Checked = false;
+            // 计算: the multiplier scales by theory 310 over the measured 320.
+            TestProgram.Field<NumericUpDown>(page, "numUD_RealityLen").Value = 320;
+            TestProgram.Field<Button>(page, "btn_Count").PerformClick();
+            float mul = 1018.592f * (310f / 320f);
+            Assert.Equal(mul, FormClassParam.fcMarkClass[0].jmcOtherSettingParam.fCoderMul);
+
+            Button confirm = TestProgram.Field<Button>(page, "btn_Confirm");
+            confirm.PerformClick();
+            TestProgram.Pump(() => confirm.Enabled);
+            DataTable sheet = new ExcelHelper(xlsx).sheet1.ExportDataTable();
+            Assert.Equal(kept, sheet.Rows.Cast<DataRow>().Select(r => r[5].ToString()));
+            string card = TestProgram.CardFolder(dir, 0);
+            Assert.Equal(new[] { "False", "1", "320" }, new XMLHelper(card + "/JiPianParam.xml").ReadChildNode());
+            Assert.Equal(mul.ToString(), new XMLHelper(card + "/OtherSettingParam.xml").ReadChildNode()[2]);
+            Assert.EndsWith(" | " + mul, File.ReadAllLines(card + "/Log.txt").Last());
+            Assert.Equal(mul.ToString(), TestProgram.Field<ListView>(page, "listView_Detail").Items[0].SubItems[1].Text.Trim());
+            // The machine list starts at the begin section; the main window shows the saved sheet.
+            Assert.Equal(new[] { kept[1], kept[0] }, FormClassParam.fcMarkClass[0].jmcJiErSizeParams.Select(p => p.fJierBottomWidth.ToString()));
+            Assert.Equal(2, TestProgram.Field<DataGridView>(TestProgram.Field<UserControl_JiPianSetting[]>(form, "jpSettings")[0], "DGView").Rows.Count);
+
+            // 加载Excel drops edits that were not confirmed.
+            TestProgram.Field<Button>(page, "btn_Create").PerformClick();
+            TestProgram.Field<Button>(page, "btn_LoadExcel").PerformClick();
+            Assert.Equal(kept, column(5));
+        }
+
         [Fact]
         public void BeginSectionRotatesTheMachineListAndEachTabKeepsItsOwnBackLine()
         {

@@ -55,6 +55,38 @@ namespace Tests
             while (until != null && !until() && DateTime.Now < end);
         }
 
+        /// <summary>
+        /// Puts a page into a shown window, as MainForm puts it into a tab page, so that it has
+        /// the handle its worker threads Invoke on.
+        /// </summary>
+        public static T Show<T>(T page) where T : Control
+        {
+            Form host = new Form();
+            host.ClientSize = page.Size;
+            host.Controls.Add(page);
+            host.Show();
+            return page;
+        }
+
+        /// <summary>
+        /// Answers the next modal window of the named type once it is shown.
+        /// </summary>
+        public static void AnswerModal(string typeName, Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (sender, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == typeName && f.Visible);
+                if (form != null)
+                {
+                    timer.Stop();
+                    answer(form);
+                }
+            };
+            timer.Start();
+        }
+
         public static Button Button(Control parent, string text)
         {
             return parent.Controls.OfType<Button>().First(b => b.Text == text);
