@@ -92,6 +92,13 @@ namespace Tests
             return parent.Controls.OfType<Button>().First(b => b.Text == text);
         }
 
+        public static byte[] Slice(byte[] data, int length)
+        {
+            byte[] part = new byte[length];
+            Array.Copy(data, part, length);
+            return part;
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);

@@ -1,0 +1,67 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using 极耳切割;
+
+namespace Tests
+{
+    public class LensCalTests
+    {
+        [Fact]
+        public void SavesLensAndLaserAndMarksThroughMarkDataDat()
+        {
+            string dir;
+            TestProgram.Start(out dir);
+            UserControl_LensCalSetting page = TestProgram.Show(new UserControl_LensCalSetting());
+            page.InitLensCal(0);
+            TestProgram.Field<NumericUpDown>(page, "numUD_OffsetX").Value = 1.5m;
+            TestProgram.Field<NumericUpDown>(page, "numUD_LaserSpeed").Value = 800;
+            TestProgram.Field<Button>(page, "btn_Confirm").PerformClick();
+
+            string card = TestProgram.CardFolder(dir, 0);
+            Assert.Equal("1.5", new XMLHelper(card + "/LensCalParam.xml").ReadChildNode()[1]);
+            Assert.Equal("800", new XMLHelper(card + "/LaserParam.xml").ReadChildNode()[0]);
+            Assert.Equal(1.5f, FormClassParam.fcMarkClass[0].jmcOpticParam.fOffsetX);
+            Assert.Equal(800f, FormClassParam.fcMarkClass[0].jmcMarkPen.fSpeed);
+
+            // 试刻 with 循环 repeats the line until it is clicked again.
+            string dat = Path.Combine(Application.StartupPath, "MarkData.dat");
+            Card.TKPCI_Stub_Clear(0);
+            TestProgram.Field<CheckBox>(page, "cbx_Cycle").Checked = true;
+            Button tryMark = TestProgram.Field<Button>(page, "btn_TryMark");
+            tryMark.PerformClick();
+            TestProgram.Pump(() => File.Exists(dat) && Card.SentBytes(0) >= 2 * new FileInfo(dat).Length);
+            byte[] line = File.ReadAllBytes(dat);
+            Assert.Equal(line, TestProgram.Slice(Card.Sent(0), line.Length));
+            // The 10 mm line is centred on the new offset, so the galvo first goes to X = 1.5 − 5.
+            Assert.Equal(0x800000 - 350, System.BitConverter.ToInt32(line, Index(line, 0x50)) & 0xFFFFFF);
+            tryMark.PerformClick();
+            Assert.Equal(1, Card.TKPCI_Stub_Stops(0));
+
+            TestProgram.Field<CheckBox>(page, "cbx_Cycle").Checked = false;
+            foreach (string button in new[] { "btn_Lens", "btn_StaticCut" })
+            {
+                System.Threading.Thread.Sleep(300);
+                Card.TKPCI_Stub_Clear(0);
+                File.Delete(dat);
+                TestProgram.Field<Button>(page, button).PerformClick();
+                TestProgram.Pump(() => File.Exists(dat) && Card.SentBytes(0) == new FileInfo(dat).Length);
+                byte[] marked = File.ReadAllBytes(dat);
+                Assert.Equal(marked, Card.Sent(0));
+                Assert.NotEqual(line, marked);
+            }
+        }
+
+        private static int Index(byte[] data, byte code)
+        {
+            for (int i = 3; i < data.Length; i += 4)
+            {
+                if (data[i] == code)
+                {
+                    return i - 3;
+                }
+            }
+            return -1;
+        }
+    }
+}
