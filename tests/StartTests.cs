@@ -44,6 +44,21 @@ namespace Tests
         }
     
         [Fact]
+        public void SecondCopyIsRefused()
+        {
+            bool created;
+            using (System.Threading.Mutex first = new System.Threading.Mutex(true, System.Diagnostics.Process.GetCurrentProcess().ProcessName, out created))
+            {
+                MainForm before = FormClassParam.fcMainForm;
+                bool warned = false;
+                TestProgram.AnswerModal("MessageBoxForm", f => { warned = true; f.DialogResult = System.Windows.Forms.DialogResult.OK; });
+                typeof(MainForm).Assembly.EntryPoint.Invoke(null, null);
+                Assert.True(warned);
+                Assert.Same(before, FormClassParam.fcMainForm);
+            }
+        }
+
+        [Fact]
         public void ParameterFilesAreReadByPositionAndRebuiltWhenTheCountIsWrong()
         {
             string card = TestProgram.CardFolder(TestProgram.NewDataFolder(), 0);
