@@ -88,6 +88,7 @@ namespace 极耳切割
         private void AddPage(TabControl tabControl, string text, Control control)
         {
             TabPage page = new TabPage(text);
+            page.AutoScroll = true;
             page.Controls.Add(control);
             tabControl.TabPages.Add(page);
         }
@@ -98,9 +99,8 @@ namespace 极耳切割
         private void AddButton(TabPage page, int index, string text, int iCard, Action<int> action)
         {
             Button button = new Button();
-            button.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            button.Location = new System.Drawing.Point(1220 + index % 2 * 195, 420 + index / 2 * 45);
-            button.Size = new System.Drawing.Size(185, 35);
+            button.Location = new System.Drawing.Point(1215 + index % 3 * 133, 610 + index / 3 * 45);
+            button.Size = new System.Drawing.Size(128, 35);
             button.Text = text;
             button.Click += (sender, e) =>
             {
