@@ -12,6 +12,7 @@ namespace 极耳切割
         /// 极耳表格，各控制卡的极片设置页共用
         /// </summary>
         public ExcelHelper eh;
+        private string strExcelPath;
         private int iCardCount;
         private UserControl_JiPianSetting[] jpSettings;
         private UserControl_PowerFollowSetting[] pfSettings;
@@ -44,7 +45,8 @@ namespace 极耳切割
                 Directory.CreateDirectory(strSchemePath);
                 FormClassParam.fcMarkClass[i].InitParam(strSchemePath);
             }
-            eh = new ExcelHelper(FormClassParam.fcLastPath + FormClassParam.fcExcelPath);
+            strExcelPath = FormClassParam.fcLastPath + FormClassParam.fcExcelPath;
+            eh = new ExcelHelper(strExcelPath);
 
             jpSettings = new UserControl_JiPianSetting[iCardCount];
             pfSettings = new UserControl_PowerFollowSetting[iCardCount];
@@ -78,11 +80,10 @@ namespace 极耳切割
                 AddButton(page, 4, "出头废片直接打标", i, card => FormClassParam.fcMarkClass[card].CutOut(card));
                 tabControl_Card.TabPages.Add(page);
 
-                jpSettings[i].InitParam(i, eh, FormClassParam.fcLastPath + FormClassParam.fcExcelPath);
+                jpSettings[i].InitParam(i, eh, strExcelPath);
                 pfSettings[i].InitParam(i);
                 lensCalSetting.InitLensCal(i);
             }
-            this.Load += new EventHandler(MainForm_Load);
         }
 
         private void AddPage(TabControl tabControl, string text, Control control)
@@ -174,7 +175,7 @@ namespace 极耳切割
         {
             for (int i = 0; i < iCardCount; i++)
             {
-                jpSettings[i].InitParam(i, eh, FormClassParam.fcLastPath + FormClassParam.fcExcelPath);
+                jpSettings[i].InitParam(i, eh, strExcelPath);
                 pfSettings[i].InitParam(i);
             }
         }
