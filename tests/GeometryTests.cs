@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Xunit;
 using 极耳切割;
 
@@ -92,6 +93,27 @@ namespace Tests
             Assert.Equal(0f, mark.jmcListSetPower[0].fPowerMax);
             Assert.Equal(3f, mark.jmcListSetPower[0].fFreqMax);
             Assert.Equal(30f, mark.jmcListSetPower[0].pipeSpeedMin);
+        }
+
+        [Fact]
+        public void EachPartCutsInItsWaveAndTheRightSideTakesTheLeftsWhenSynced()
+        {
+            JierMarkClass mark = new JierMarkClass();
+            FormClassParam.fcMarkClass[0] = mark;
+            mark.InitParam(TestProgram.CardFolder(TestProgram.NewDataFolder(), 0));
+            JierSizeParams size = new JierSizeParams { fJierHeight = 20, fJierTopWidth = 20, fJierBottomWidth = 30, fLeftTopRadius = 1, fRightTopRadius = 1, fLeftBottomRadius = 1, fRightBottomRadius = 1 };
+            size.fJierBackLine = 30;
+            mark.jmcJiErSizeParams.Add(size);
+            Func<int[]> waves = () =>
+            {
+                mark.DatasTransmit(0, true);
+                return FormClassParam.fcListJiPian[0].Select(l => l.iWave).Distinct().OrderBy(w => w).ToArray();
+            };
+            // Waves: TJ 1, LJ 2, LS 3, LB 4, RJ 7, RS 8, RB 9.
+            mark.jmcPowerFolParam.bRJEnable = false;
+            Assert.Equal(new[] { 1, 2, 3, 4, 7, 8, 9 }, waves());
+            mark.jmcPowerFolParam.bRJEnable = true;
+            Assert.Equal(new[] { 1, 2, 3, 4 }, waves());
         }
 
         [Fact]
