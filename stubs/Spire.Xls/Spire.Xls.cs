@@ -33,8 +33,6 @@ namespace Spire.Xls
             this.book = book;
         }
 
-        public int Count { get { return book.Worksheets.Count; } }
-
         /// <summary>
         /// 0-based, as sheets are counted from the first.
         /// </summary>
