@@ -10,14 +10,12 @@ namespace 极耳切割
     /// </summary>
     public partial class AdvancedSettingForm1 : Form
     {
-        private int iCardNum;
         private FieldInfo[] fields = typeof(AdvanceSettingParam).GetFields();
         private Control[] valueControls;
 
         public AdvancedSettingForm1(int iCard)
         {
             InitializeComponent();
-            iCardNum = iCard;
             object param = FormClassParam.fcAdvanceParam;
             valueControls = new Control[fields.Length];
             tableLayoutPanel_Param.RowCount = fields.Length;
@@ -60,6 +58,11 @@ namespace 极耳切割
                 }
                 else if (fields[i].FieldType == typeof(int))
                 {
+                    // Mono下整数框的文本被写成原样后，下一次键入不算编辑，Value仍是旧数；
+                    // 清空再写回框中的文本，使Value按键入的数取值
+                    string strText = valueControls[i].Text;
+                    valueControls[i].Text = "";
+                    valueControls[i].Text = strText;
                     value = (int)((NumericUpDown)valueControls[i]).Value;
                 }
                 else

@@ -73,7 +73,7 @@ namespace 极耳切割
                 TabPage page = new TabPage("激光" + (i + 1));
                 page.Controls.Add(tabControl);
                 page.Controls.Add(trackPreviews[i]);
-                AddButton(page, 0, "开始", i, MarkStart);
+                AddButton(page, 0, "开始", i, MarkStart, true);
                 AddButton(page, 1, "停止", i, MarkStop);
                 AddButton(page, 2, "出头废片", i, card => FormClassParam.fcMarkClass[card].CutOut_MarkFly(card));
                 AddButton(page, 3, "出尾废片", i, card => FormClassParam.fcMarkClass[card].CutOver_MarkFly(card));
@@ -95,17 +95,22 @@ namespace 极耳切割
         }
 
         /// <summary>
-        /// 生产按钮，动作在后台线程执行
+        /// 生产按钮，动作在后台线程执行；bSingle的按钮在该卡上次的动作仍在执行时不再启动
         /// </summary>
-        private void AddButton(TabPage page, int index, string text, int iCard, Action<int> action)
+        private void AddButton(TabPage page, int index, string text, int iCard, Action<int> action, bool bSingle = false)
         {
+            Thread thread = null;
             Button button = new Button();
             button.Location = new System.Drawing.Point(1215 + index % 3 * 133, 610 + index / 3 * 45);
             button.Size = new System.Drawing.Size(128, 35);
             button.Text = text;
             button.Click += (sender, e) =>
             {
-                Thread thread = new Thread(() => action(iCard));
+                if (bSingle && thread != null && thread.IsAlive)
+                {
+                    return;
+                }
+                thread = new Thread(() => action(iCard));
                 thread.IsBackground = true;
                 thread.Start();
             };

@@ -88,20 +88,19 @@ namespace 极耳切割
                 //获取极片参数
                 jpXml = new XMLHelper(FormClassParam.fcMarkClass[iCardNum].jmcJPPath);
                 jpParam = FormClassParam.fcMarkClass[iCardNum].jmcJiPianParam2;
+                if (iCardNum == 0)
+                {
+                    arrLog = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                }
+                else
+                {
+                    arrLog2 = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                }
                 InitJiErParam();
 
                 chBox_UserJiEr.Checked = jpParam.bUserJiEr;
                 cbx_BeginSection.SelectedIndex = jpParam.iBeginSection;
                 numUD_RealityLen.Value = (decimal)jpParam.fRealityLen;
-
-                if (iCardNum == 0)
-                {
-                    arrLog = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' });
-                }
-                else
-                {
-                    arrLog2 = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' });
-                }
             }
             catch { }
         }
@@ -278,7 +277,14 @@ namespace 极耳切割
                                 sw.WriteLine("{0} | {1}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), FormClassParam.fcMarkClass[iCardNum].jmcOtherSettingParam.fCoderMul.ToString());
                             }
 
-                            arrLog = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' });
+                            if (iCardNum == 0)
+                            {
+                                arrLog = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' });
+                            }
+                            else
+                            {
+                                arrLog2 = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' });
+                            }
                         }
                         bModify = false;
                         //更新dv

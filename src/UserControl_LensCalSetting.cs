@@ -1075,8 +1075,9 @@ namespace 极耳切割
         }
 
         /// <summary>
-        /// Builds the static-cut path. DatasTransmit refreshes jmcListPointF, whose points are
-        /// turned into line objects and sent through the CutOut buffer task with iWave set to 1.
+        /// Builds the static-cut path. jmcListPointF is emptied and DatasTransmit refills it with the
+        /// current tabs, whose points are turned into line objects and sent through the CutOut
+        /// buffer task with iWave set to 1.
         /// </summary>
         void InitDatas3()
         {
@@ -1094,6 +1095,7 @@ namespace 极耳切割
             optic_Set.bCorrectionHardware = 1;
 
             // 数据
+            FormClassParam.fcMarkClass[iCardNum].jmcListPointF.Clear();
             FormClassParam.fcMarkClass[iCardNum].DatasTransmit(iCardNum, true, true);
 
             PointF[] objs = FormClassParam.fcMarkClass[iCardNum].jmcListPointF.ToArray();

@@ -608,7 +608,7 @@ namespace 极耳切割
                         thRedPre.Abort();
                     }
                     FormClassParam.fcDeviceParam.bLaser1RedLight = false;
-                    PCI_Mark_DirectInstruction.TKPCI_SetStop(0);
+                    PCI_Mark_DirectInstruction.TKPCI_SetStop(iCardNum);
                     btn_Down.Enabled = btn_Up.Enabled = btn_Left.Enabled = btn_Right.Enabled = !bStart;
                     btn_RedLightPre.Text = "红光预览On";
                     FormClassParam.fcMainForm.UpdateUI(true);

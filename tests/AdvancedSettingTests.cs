@@ -18,7 +18,8 @@ namespace Tests
             TableLayoutPanel table = TestProgram.Field<TableLayoutPanel>(form, "tableLayoutPanel_Param");
             ((NumericUpDown)table.GetControlFromPosition(1, 0)).Value = 80.5m;
             ((CheckBox)table.GetControlFromPosition(1, 14)).Checked = true;
-            ((NumericUpDown)table.GetControlFromPosition(1, 10)).Value = 3;
+            // Typed into a whole-number box that showed 0.
+            table.GetControlFromPosition(1, 10).Text = "3";
             TestProgram.Field<Button>(form, "btn_Confirm").PerformClick();
 
             string[] saved = new XMLHelper(FormClassParam.fcASPath).ReadChildNode();

@@ -39,7 +39,9 @@ namespace Tests
             Assert.Equal(1, Card.TKPCI_Stub_Stops(0));
 
             TestProgram.Field<CheckBox>(page, "cbx_Cycle").Checked = false;
-            foreach (string button in new[] { "btn_Lens", "btn_StaticCut" })
+            // A second static cut cuts the same tabs again, not also what was marked before it.
+            System.Collections.Generic.List<byte[]> cuts = new System.Collections.Generic.List<byte[]>();
+            foreach (string button in new[] { "btn_Lens", "btn_StaticCut", "btn_StaticCut" })
             {
                 System.Threading.Thread.Sleep(300);
                 Card.TKPCI_Stub_Clear(0);
@@ -49,7 +51,9 @@ namespace Tests
                 byte[] marked = File.ReadAllBytes(dat);
                 Assert.Equal(marked, Card.Sent(0));
                 Assert.NotEqual(line, marked);
+                cuts.Add(marked);
             }
+            Assert.Equal(cuts[1], cuts[2]);
         }
 
         private static int Index(byte[] data, byte code)

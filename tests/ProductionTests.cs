@@ -18,6 +18,8 @@ namespace Tests
             JierMarkClass mark = FormClassParam.fcMarkClass[0];
 
             Card.TKPCI_Stub_Clear(0);
+            // A double click starts once.
+            TestProgram.Button(page, "开始").PerformClick();
             TestProgram.Button(page, "开始").PerformClick();
             string dat = TestProgram.CardFolder(dir, 0) + "/MarkFly.dat";
             // MarkStart sends its one row in full, then MarkFly.dat follows up to the end command

@@ -14,7 +14,10 @@ namespace Tests
         public void LoadsEditsGeneratesCalibratesAndSavesTheCardsSheet()
         {
             string dir;
-            MainForm form = TestProgram.Start(out dir);
+            MainForm form = TestProgram.Start(out dir, d => File.WriteAllText(TestProgram.CardFolder(d, 1) + "/Log.txt", "2026-12-01 08:00:00 | 1000\n"));
+            // Card 1's page lists its calibration log from the start.
+            ListView log1 = TestProgram.Field<ListView>(TestProgram.Field<UserControl_JiPianSetting[]>(form, "jpSettings")[1], "listView_Detail");
+            Assert.Equal("1000", log1.Items[0].SubItems[1].Text.Trim());
             string xlsx = FormClassParam.fcLastPath + FormClassParam.fcExcelPath;
             UserControl_JiPianSetting page = TestProgram.Show(new UserControl_JiPianSetting());
             page.InitParam(0, form.eh, xlsx);
@@ -71,6 +74,16 @@ namespace Tests
             TestProgram.Field<Button>(page, "btn_Create").PerformClick();
             TestProgram.Field<Button>(page, "btn_LoadExcel").PerformClick();
             Assert.Equal(kept, column(5));
+
+            // Card 1's confirm lists its new log line first.
+            page = TestProgram.Show(new UserControl_JiPianSetting());
+            page.InitParam(1, form.eh, xlsx);
+            TestProgram.Field<Button>(page, "btn_Count").PerformClick();
+            confirm = TestProgram.Field<Button>(page, "btn_Confirm");
+            confirm.PerformClick();
+            TestProgram.Pump(() => confirm.Enabled);
+            ListView log = TestProgram.Field<ListView>(page, "listView_Detail");
+            Assert.Equal(new[] { FormClassParam.fcMarkClass[1].jmcOtherSettingParam.fCoderMul.ToString(), "1000" }, log.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text.Trim()));
         }
 
         [Fact]

@@ -27,16 +27,21 @@ namespace Tests
             Thread paging = TestProgram.Field<Thread>(preview, "thPulleyPaging");
             TestProgram.Pump(() => !paging.IsAlive);
 
-            // Red light on: the card is fed and the rest of the window is disabled until it is off.
-            TabPage page = TestProgram.Field<TabControl>(form, "tabControl_Card").TabPages[0];
+            // Red light on card 1: the card is fed and the rest of the window is disabled until it
+            // is off.
+            TabControl cards = TestProgram.Field<TabControl>(form, "tabControl_Card");
+            cards.SelectedIndex = 1;
+            TabPage page = cards.TabPages[1];
+            preview = FormClassParam.fcMarkClass[1].jmcTrackPreview;
             Button redLight = TestProgram.Field<Button>(preview, "btn_RedLightPre");
             Card.TKPCI_Stub_Clear(0);
+            Card.TKPCI_Stub_Clear(1);
             redLight.PerformClick();
             Assert.Equal("红光预览Off", redLight.Text);
             Assert.False(page.Controls.OfType<TabControl>().Single().Enabled);
             Assert.False(TestProgram.Button(page, "开始").Enabled);
             Assert.True(preview.Enabled);
-            TestProgram.Pump(() => redLight.Enabled && Card.SentBytes(0) > 0);
+            TestProgram.Pump(() => redLight.Enabled && Card.SentBytes(1) > 0);
             Assert.True(FormClassParam.fcDeviceParam.bLaser1RedLight);
 
             redLight.PerformClick();
@@ -44,7 +49,9 @@ namespace Tests
             Assert.True(page.Controls.OfType<TabControl>().Single().Enabled);
             Assert.True(TestProgram.Button(page, "开始").Enabled);
             Assert.False(FormClassParam.fcDeviceParam.bLaser1RedLight);
-            Assert.Equal(2, Card.TKPCI_Stub_Stops(0));
+            // Both the start and the end of the preview stop its own card alone.
+            Assert.Equal(2, Card.TKPCI_Stub_Stops(1));
+            Assert.Equal(0, Card.TKPCI_Stub_Stops(0));
         }
     }
 }
