@@ -88,14 +88,7 @@ namespace 极耳切割
                 //获取极片参数
                 jpXml = new XMLHelper(FormClassParam.fcMarkClass[iCardNum].jmcJPPath);
                 jpParam = FormClassParam.fcMarkClass[iCardNum].jmcJiPianParam2;
-                if (iCardNum == 0)
-                {
-                    arrLog = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
-                }
-                else
-                {
-                    arrLog2 = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
-                }
+                ReadLog();
                 InitJiErParam();
 
                 chBox_UserJiEr.Checked = jpParam.bUserJiEr;
@@ -103,6 +96,21 @@ namespace 极耳切割
                 numUD_RealityLen.Value = (decimal)jpParam.fRealityLen;
             }
             catch { }
+        }
+
+        /// <summary>
+        /// 读取日志到本卡的日志数组：卡0为arrLog，其他卡为arrLog2
+        /// </summary>
+        private void ReadLog()
+        {
+            if (iCardNum == 0)
+            {
+                arrLog = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            }
+            else
+            {
+                arrLog2 = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            }
         }
 
         /// <summary>
@@ -277,14 +285,7 @@ namespace 极耳切割
                                 sw.WriteLine("{0} | {1}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), FormClassParam.fcMarkClass[iCardNum].jmcOtherSettingParam.fCoderMul.ToString());
                             }
 
-                            if (iCardNum == 0)
-                            {
-                                arrLog = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' });
-                            }
-                            else
-                            {
-                                arrLog2 = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' });
-                            }
+                            ReadLog();
                         }
                         bModify = false;
                         //更新dv
