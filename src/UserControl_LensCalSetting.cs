@@ -288,12 +288,11 @@ namespace 极耳切割
             else
             {
                 // Abort raises ThreadAbortException inside ThMark wherever it is, possibly between
-                // two chunk transfers. The stop command below then resets the card. The stop goes
-                // to the ID of fcPCICard[0], not to iCardNum.
+                // two chunk transfers. The stop command below then resets this page's card.
                 thMark.Abort();
                 bCycle = false;
                 // 复位
-                PCI_Mark_DirectInstruction.TKPCI_SetStop(FormClassParam.fcPCICard[0].iPCICardID);
+                PCI_Mark_DirectInstruction.TKPCI_SetStop(iCardNum);
             }
         }
 

@@ -37,6 +37,16 @@ namespace Tests
             Assert.Equal(0x800000 - 350, System.BitConverter.ToInt32(line, Index(line, 0x50)) & 0xFFFFFF);
             tryMark.PerformClick();
             Assert.Equal(1, Card.TKPCI_Stub_Stops(0));
+            // On card 1's page, stopping 试刻 stops card 1 alone.
+            UserControl_LensCalSetting page1 = TestProgram.Show(new UserControl_LensCalSetting());
+            page1.InitLensCal(1);
+            TestProgram.Field<CheckBox>(page1, "cbx_Cycle").Checked = true;
+            Card.TKPCI_Stub_Clear(1);
+            TestProgram.Field<Button>(page1, "btn_TryMark").PerformClick();
+            TestProgram.Pump(() => Card.SentBytes(1) > 0);
+            TestProgram.Field<Button>(page1, "btn_TryMark").PerformClick();
+            Assert.Equal(1, Card.TKPCI_Stub_Stops(1));
+            Assert.Equal(1, Card.TKPCI_Stub_Stops(0));
 
             TestProgram.Field<CheckBox>(page, "cbx_Cycle").Checked = false;
             // A second static cut cuts the same tabs again, not also what was marked before it.
