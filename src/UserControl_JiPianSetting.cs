@@ -103,13 +103,14 @@ namespace 极耳切割
         /// </summary>
         private void ReadLog()
         {
+            string[] arrRead = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
             if (iCardNum == 0)
             {
-                arrLog = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                arrLog = arrRead;
             }
             else
             {
-                arrLog2 = Encoding.Default.GetString(File.ReadAllBytes(strLogPath)).Trim().Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                arrLog2 = arrRead;
             }
         }
 

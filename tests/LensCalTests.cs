@@ -42,9 +42,10 @@ namespace Tests
             page1.InitLensCal(1);
             TestProgram.Field<CheckBox>(page1, "cbx_Cycle").Checked = true;
             Card.TKPCI_Stub_Clear(1);
-            TestProgram.Field<Button>(page1, "btn_TryMark").PerformClick();
+            Button tryMark1 = TestProgram.Field<Button>(page1, "btn_TryMark");
+            tryMark1.PerformClick();
             TestProgram.Pump(() => Card.SentBytes(1) > 0);
-            TestProgram.Field<Button>(page1, "btn_TryMark").PerformClick();
+            tryMark1.PerformClick();
             Assert.Equal(1, Card.TKPCI_Stub_Stops(1));
             Assert.Equal(1, Card.TKPCI_Stub_Stops(0));
 
