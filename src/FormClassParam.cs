@@ -241,7 +241,7 @@ namespace 极耳切割
                 fcJierObject.LineEnd.dStartX = X0 + fLine3170 + fLine3180 + fLine3210 + fLine3190 + fJierTopWid + fCircle3230 + fLine3240_1 + fLine3240_2 + fLine3250_1;
                 fcJierObject.LineEnd.dStartY = Y0;
 
-                fcJierObject.LineEnd.dEndX = X0 + 2 * fLine3170 + 2 * fLine3180 + fLine3190 + fJierTopWid + 2 * fCircle3210 + 2 * fLine3240_1 + fLine3250_1 + fBackLine;
+                fcJierObject.LineEnd.dEndX = fcJierObject.LineEnd.dStartX + fBackLine;
                 fcJierObject.LineEnd.dEndY = Y0;
             }
 
@@ -528,8 +528,8 @@ namespace 极耳切割
             bool blWrite = false;
             try
             {
-                // fcDicJierObj is never cleared here, so a second call adds to the entries already
-                // loaded.
+                // fcDicJierObj is never cleared here: a second call replaces the entries it reads
+                // again and keeps the others.
                 if (fcXmlObj.ReadElements().Count() > 0)
                 {
                     foreach (XElement ele in fcXmlObj.ReadElements())
@@ -550,9 +550,8 @@ namespace 极耳切割
                             jsp.iJierMode = Int32.Parse(strArray[8]);
 
                             // The key is the element name without its first character, so "J1-1"
-                            // becomes "1-1". Add throws on a key already present; the catch then
-                            // ends the loop and triggers the default write.
-                            fcDicJierObj.Add(ele.Name.ToString().Remove(0, 1), jsp);
+                            // becomes "1-1".
+                            fcDicJierObj[ele.Name.ToString().Remove(0, 1)] = jsp;
                         }
                         else
                         {
@@ -574,9 +573,8 @@ namespace 极耳切割
                 FieldInfo[] s = typeof(JierSizeParams).GetFields();
                 fcXmlObj.AddChildNode("J1-1");
                 fcXmlObj.CreateChildNodes(s, (XName)"J1-1");
-                // This Add is outside the try: if "1-1" is already in the dictionary,
-                // ArgumentException reaches the caller.
-                fcDicJierObj.Add("1-1", jsp);
+                // "1-1" takes the defaults just written, whatever was read before.
+                fcDicJierObj["1-1"] = new JierSizeParams();
             }
         }
         /// <summary>
@@ -684,11 +682,13 @@ namespace 极耳切割
                 {
                     string name = Path.GetFileName(folder);
                     string dest = Path.Combine(destFolder, name);
-                    // A failure inside a subfolder is caught by that call. Its -1 is not checked
-                    // here, so this call still returns 1.
-                    CopyFolder(folder, dest);//构建目标路径,递归复制文件
+                    // A failure inside a subfolder fails this call too; what was copied stays.
+                    if (CopyFolder(folder, dest) != 1)//构建目标路径,递归复制文件
+                    {
+                        return -1;
+                    }
                 }
-                // 1 means no exception was caught at this level; -1 means one was.
+                // 1 means everything was copied; -1 means a copy failed here or below.
                 return 1;
             }
             catch (Exception)
@@ -719,6 +719,13 @@ namespace 极耳切割
                 // succeeded.
                 return serializer.ReadObject(objectStream) as List<T>;
             }
+        }
+        /// <summary>
+        /// 参数值限定在控件范围内：载入时超出范围的值取最近的边界，后面的控件照常载入
+        /// </summary>
+        public static decimal ValueInRange(NumericUpDown numUD, float value)
+        {
+            return Math.Max(numUD.Minimum, Math.Min(numUD.Maximum, (decimal)value));
         }
         /// <summary>
         /// 初始化光斑打印组合的256K字节数组

@@ -1108,13 +1108,13 @@ namespace 极耳切割
             PCI_Mark_BufferInstruction.TKPCI_BufferCommand_SetDatas(FormClassParam.fcDatas128K, ref iRtn);
             float X0 = jmcFCutOutStart;
             float Y0 = optic.fOffsetY;
-            // The angle is fixed at 90, so Bevel rounds to 0, R1 becomes round(fCutOutR), and YY
-            // is fCutOutR. Math.Round rounds half to even, so 2.5 gives 2 and 3.5 gives 4.
+            // The angle is fixed at 90, so Bevel rounds to 0, and R1 and YY are both fCutOutR: the
+            // line starts where the arc ends.
             float centerAngle = 90;
             float Bevel = (float)Math.Round(jmcOtherSettingParam.fCutOutLH / (float)Math.Tan(centerAngle * Math.PI / 180));
             // Example: fCutOutR 3 and fCutOutLH 10 give an arc centered at (X0, Y0 + 3), sweeping
             // 90° from 270 to end at (X0 + 3, Y0 + 3). The line then runs up to (X0 + 3, Y0 + 10).
-            float R1 = (float)Math.Round(jmcOtherSettingParam.fCutOutR * (float)Math.Sin(centerAngle * Math.PI / 180));
+            float R1 = jmcOtherSettingParam.fCutOutR * (float)Math.Sin(centerAngle * Math.PI / 180);
             float XX = jmcOtherSettingParam.fCutOutLH;
             float YY = jmcOtherSettingParam.fCutOutR * (1 - (float)Math.Cos(centerAngle * Math.PI / 180));
             float rotateAngle = 270;
@@ -1223,11 +1223,11 @@ namespace 极耳切割
             // Y0 equals optic.fOffsetY, so the two cancel and YY is simply fCutOutLH.
             float YY = jmcOtherSettingParam.fCutOutLH - Y0 + optic.fOffsetY;
             // Example: fCutOutR 2, angle 60 and fCutOutLH 10 give R1 = 2 × (1 − 0.5) = 1, Bevel =
-            // round(5.774) = 6 and RouteR1 = round(1.732) = 2. The line then runs from (X0 + 2, Y0
-            // + 1) to (X0 + 8, Y0 + 10).
+            // round(5.774) = 6 and RouteR1 = 1.732. The line then runs from the arc's end (X0 +
+            // 1.732, Y0 + 1) to (X0 + 7.732, Y0 + 10).
             float R1 = jmcOtherSettingParam.fCutOutR * (1 - (float)Math.Cos(jmcOtherSettingParam.fCutOutAngle * Math.PI / 180));
             float Bevel = (float)Math.Round(YY / (float)Math.Tan(jmcOtherSettingParam.fCutOutAngle * Math.PI / 180));
-            float RouteR1 = (float)Math.Round(jmcOtherSettingParam.fCutOutR * (float)Math.Sin(jmcOtherSettingParam.fCutOutAngle * Math.PI / 180));
+            float RouteR1 = jmcOtherSettingParam.fCutOutR * (float)Math.Sin(jmcOtherSettingParam.fCutOutAngle * Math.PI / 180);
             float rotateAngle = 270;
             JiErSectionParam JESectionParam = new JiErSectionParam(jmcPartSpeed);
             pen.fSpeed = 1650;
@@ -1304,30 +1304,16 @@ namespace 极耳切割
             // Sending from a clone leaves jmcCutOutQD intact, so the packets built by
             // CutOut_MarkFly_Generate can be sent again on a later call.
             Queue qCutOut = (Queue)jmcCutOutQD.Clone();//克隆出头废片数据队列
-            // The method always makes exactly 131072 state reads before it returns, whether or not
-            // the whole queue has gone out by then.
-            for (int i = 0; i < 256; i++)
+            // As in CutOver_MarkFly, the card state is read before every packet, and the method
+            // returns once every cloned packet has been sent.
+            while (qCutOut.Count > 0)
             {
-                tempArr = new byte[512];
-                for (int j = 0; j < 512; j++)
+                PCI_Mark_BufferInstruction.TKPCI_GetCardState(iIndex, ref iState);
+                // Packets go out only while bit 0 is clear, in queue order.
+                if ((iState & 0x01) == 0)
                 {
-                    PCI_Mark_BufferInstruction.TKPCI_GetCardState(iIndex, ref iState);
-                    // The loop body always ends in break, so this while acts as an if. Each of the
-                    // 256 × 512 = 131072 passes reads the card state once and sends at most one
-                    // packet. A pass that finds bit 0 set moves on without waiting, so packets go
-                    // out only on passes where bit 0 is clear, in queue order.
-                    while ((iState & 0x01) == 0)
-                    {
-                        // Once the clone is empty, every further idle pass sends a zeroed 512-byte
-                        // packet. With 3 queued packets and a card that stays idle, 3 data packets
-                        // go out and then 131069 zero packets.
-                        if (qCutOut.Count > 0)
-                            tempArr = (byte[])qCutOut.Dequeue();
-                        else
-                            tempArr = new byte[512];
-                        PCI_Mark_DirectInstruction.TKPCI_SendBufferDatasToCard(iIndex, tempArr);    //用画时放入卡需要通过线程来完成
-                        break;
-                    }
+                    tempArr = (byte[])qCutOut.Dequeue();
+                    PCI_Mark_DirectInstruction.TKPCI_SendBufferDatasToCard(iIndex, tempArr);    //用画时放入卡需要通过线程来完成
                 }
             }
         }
@@ -1982,8 +1968,8 @@ namespace 极耳切割
             float currD3 = 0, currD4 = 0;
             if (FormClassParam.fcJierObject.CircleRightBottomCorner.fRotAngle != 90)
             {
-                currD3 = ldR / (float)(Math.Tan(FormClassParam.fcJierObject.CircleLeftBottomCorner.fRotAngle * Math.PI / 180));
-                currD4 = fCKHeightR / (float)(Math.Tan(FormClassParam.fcJierObject.CircleLeftBottomCorner.fRotAngle * Math.PI / 180));
+                currD3 = ldR / (float)(Math.Tan(FormClassParam.fcJierObject.CircleRightBottomCorner.fRotAngle * Math.PI / 180));
+                currD4 = fCKHeightR / (float)(Math.Tan(FormClassParam.fcJierObject.CircleRightBottomCorner.fRotAngle * Math.PI / 180));
             }
             float fRTAngle = 0;
             float rotateAngleRD = FormClassParam.fcJierObject.CircleRightTopCorner.fRotAngle;
@@ -2020,7 +2006,7 @@ namespace 极耳切割
             else
             {
                 pen.fSpeed = JESectionParam.fRBParam.fSpeed;
-                objList.iWave = JESectionParam.fRJParam.iWave;
+                objList.iWave = JESectionParam.fRBParam.iWave;
             }
             objs.Clear();
             // The top-right arc is traced before any right line piece, continuing from the end of
@@ -2053,7 +2039,7 @@ namespace 极耳切割
                 else
                 {
                     pen.fSpeed = JESectionParam.fRBParam.fSpeed;
-                    objList.iWave = JESectionParam.fRJParam.iWave;
+                    objList.iWave = JESectionParam.fRBParam.iWave;
                 }
                 if (rotateAngleRD - FormClassParam.fcJierObject.CircleRightTopCorner.fRotAngle > 0)
                 {
@@ -2073,7 +2059,7 @@ namespace 极耳切割
                     objLists.Add(objList);
                 }
             }
-            if (jmcPowerFolParam.fLJHeight > FormClassParam.fcJierObject.CircleRightTopCorner.fR)
+            if (jmcPowerFolParam.fRJHeight > FormClassParam.fcJierObject.CircleRightTopCorner.fR)
             {
                 pen.fSpeed = JESectionParam.fRJParam.fSpeed;
                 objList.iWave = JESectionParam.fRJParam.iWave;
@@ -2092,7 +2078,7 @@ namespace 极耳切割
                 objList.iObjectCounts = objs.Count;
                 objLists.Add(objList);
             }
-            if (jmcPowerFolParam.fLSHeight > 0)
+            if (jmcPowerFolParam.fRSHeight > 0)
             {
                 pen.fSpeed = JESectionParam.fRSParam.fSpeed;
                 objList.iWave = JESectionParam.fRSParam.iWave;

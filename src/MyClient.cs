@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 
 
 namespace 极耳切割
@@ -67,7 +68,7 @@ namespace 极耳切割
             }
             catch (Exception)
             {
-              
+                ConnError();
             }
         }
 
@@ -95,15 +96,18 @@ namespace 极耳切割
             }
             catch (SocketException)
             {
+                // A socket whose connect failed is not used again.
+                socket.Close();
                 ConnError();
                 if (!_bIsConnected)
                 {
                     m_nReconectNum ++;
-                    // Retries happen only after at least one earlier successful connect; the retry
-                    // reuses the same state and endpoint.
+                    // Retries happen only after at least one earlier successful connect, a second
+                    // apart, each on a new socket to the same endpoint.
                     if (bSucceed)
                     {
-                        socket.BeginConnect(myobject.point, new AsyncCallback(ConnectCallback), myobject);
+                        Thread.Sleep(1000);
+                        this.Connect(myobject.point);
                     }
                     
                 }
@@ -141,6 +145,14 @@ namespace 极耳切割
                     this.Connect(point);
                 }
             }
+            catch (SocketException)
+            {
+                // A reset or failed connection is closed and built again like one the peer closed.
+                _bIsConnected = false;
+                socket.Close();
+                ConnError();
+                this.Connect(stateobj.point);
+            }
             catch (Exception)
             {
 
@@ -156,7 +168,7 @@ namespace 极耳切割
                 myObject.byts = Encoding.ASCII.GetBytes(str);
                 myObject.socket.BeginSend(myObject.byts, 0, myObject.byts.Length, 0, new AsyncCallback(SendCallback), myObject);
             }
-            catch (SocketException ex)
+            catch (Exception ex)
             {
                 Information(ex.Message);
             }
@@ -172,7 +184,7 @@ namespace 极耳切割
 
                 socket.BeginSend(obj.byts, 0, obj.byts.Length, 0, new AsyncCallback(SendCallback), obj);
             }
-            catch (SocketException ex)
+            catch (Exception ex)
             {
                 Information(ex.Message);
             }
@@ -182,7 +194,19 @@ namespace 极耳切割
         {
             Myobject myobject = ar.AsyncState as Myobject;
             Socket socket = myobject.socket;
-            int sendLen = socket.EndSend(ar);
+            try
+            {
+                int sendLen = socket.EndSend(ar);
+            }
+            catch (Exception ex)
+            {
+                // A send that fails after it was queued, also on a socket closed meanwhile, is
+                // reported like one that fails at once; no listener, no report.
+                if (Information != null)
+                {
+                    Information(ex.Message);
+                }
+            }
         }
 
         public bool Disconnect()

@@ -25,7 +25,8 @@ namespace 极耳切割
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
                 Application.Run(new MainForm());
-
+                // The mutex must live as long as the program, or a collection could close it.
+                GC.KeepAlive(_instance);
             }
         }
     }

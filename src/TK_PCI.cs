@@ -587,7 +587,7 @@ namespace 极耳切割
                     case 6:
                         {
                             TKPCI_BufferCommand_ClrCoder(ulCardNumber, BufferDatas, ref iAddrIndex);
-                            float dLen = Math.Abs(objectList.obj[0].fLineStartPointX - objectList.obj[0].fLineEndPointX);
+                            float dLen = Math.Abs(objectList.obj[i].fLineStartPointX - objectList.obj[i].fLineEndPointX);
                             TKPCI_APSelectPower(objectList.iWave, BufferDatas, ref iAddrIndex);
                             TKPCI_BufferCommand_CoderLine(ulCardNumber, dLen, BufferDatas, ref iAddrIndex, opticPara, obj.Pen, ref markFly);                   
                             TKPCI_BufferCommand_ClrCoder(ulCardNumber, BufferDatas, ref iAddrIndex);

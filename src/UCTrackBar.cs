@@ -34,7 +34,8 @@ namespace 极耳切割
             set
             {
                 _minValue = value;
-                label.Text = value.ToString("f1");
+                trackBar.Minimum = (int)value;
+                InitValue();
             }
             get
             {
@@ -46,6 +47,7 @@ namespace 极耳切割
             set
             {
                 _maxValue = value;
+                trackBar.Maximum = (int)value;
             }
             get
             {
@@ -81,8 +83,8 @@ namespace 极耳切割
                 }
                 catch
                 {
-                    // A value outside the track bar's 5 to 35 range throws, and this fallback sets
-                    // 10, which shows 0.50.
+                    // A value outside the track bar's range (5 to 35 unless set) throws, and this
+                    // fallback sets 10, which shows 0.50.
                     trackBar.Value = 10;
                     InitValue();
                 }
@@ -104,9 +106,9 @@ namespace 极耳切割
             LabelText = trackBar.Value / 20.0;
 
             Point P = new Point();
-            // Puts the label under the thumb, counting from the fixed value 5. Example: width 302
-            // and value 20 give (302 / 30 - 1) * 15 = 136, plus 7 = 143.
-            P.X = (int)((trackBar.Width / (_maxValue - _minValue) - 1) * (trackBar.Value - 5)) + 7;
+            // Puts the label under the thumb, counting from the minimum. Example: width 302, range 5
+            // to 35 and value 20 give (302 / 30 - 1) * 15 = 136, plus 7 = 143.
+            P.X = (int)((trackBar.Width / (_maxValue - _minValue) - 1) * (trackBar.Value - _minValue)) + 7;
             P.Y = label.Location.Y;
             label.Location = P;
         }

@@ -122,7 +122,10 @@ namespace 极耳切割
             try
             {
                 jpSheet = (iCardNum == 0) ? helper.sheet1 : helper.sheet2;
-                dtSource = jpSheet.ExportDataTable();
+                // The grid's table, with edits, generated and reversed rows not yet saved to the
+                // sheet; its edits are ended and deleted rows dropped, so rows match the grid's.
+                dtSource = (DataTable)DGView.DataSource;
+                dtSource.AcceptChanges();
                 JierSizeParams jsParam = new JierSizeParams();
                 jsParams = new List<JierSizeParams>();
                 FormClassParam.fcMarkClass[iCardNum].jmcJiErSizeParams.Clear();
@@ -626,9 +629,9 @@ namespace 极耳切割
                     }
                     else
                     {
-                        // This inverts the formula above. With 45°, H 10 and bottom 30, the top
-                        // width is 30 - 20 / 1 = 10.
-                        fJierTopWidth = fJierBottomWidth - 2 * fJierHeight / (float)Math.Tan((double)fAngle * Math.PI / 180);
+                        // This inverts the formula above, bottom radii included. With 45°, H 10,
+                        // bottom 30 and no radii, the top width is 30 - 20 / 1 = 10.
+                        fJierTopWidth = fJierBottomWidth - fLeftBottomRadius - fRightBottomRadius - 2 * fJierHeight / (float)Math.Tan((double)fAngle * Math.PI / 180);
                     }
                     // The top edge must hold both top radii. On rejection, the angle cell keeps
                     // the typed value and the top-width cell is left unchanged.
@@ -716,9 +719,13 @@ namespace 极耳切割
         private void btn_Count_Click(object sender, EventArgs e)
         {
             // Scales the pulse multiplier by theory / measured. For theory 300 and measured 303, a
-            // multiplier of 1.0 becomes about 0.9901. Repeated clicks compound. A measured length
-            // of 0 gives Infinity through float division rather than an exception. The result is
-            // saved and logged only by Confirm.
+            // multiplier of 1.0 becomes about 0.9901. Repeated clicks compound. Without a measured
+            // length nothing is calibrated. The result is saved and logged only by Confirm.
+            if (jpParam.fRealityLen == 0)
+            {
+                MessageBox.Show("极片实际长度为0，无法计算", "错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             float value = fTheoryLen / jpParam.fRealityLen;
             FormClassParam.fcMarkClass[iCardNum].jmcOtherSettingParam.fCoderMul *= value;
             bModify = true;

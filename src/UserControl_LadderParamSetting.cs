@@ -494,7 +494,7 @@ namespace 极耳切割
 			try
 			{
 				// If any box fails to parse, every later step is skipped, including the save and
-				// the hand-over to the card.
+				// the hand-over to the card, and the user is told.
 				param.fFirstPipeS = float.Parse(tbx_Ladder1.Text);
 				param.fSecondPipeS = float.Parse(tbx_Ladder2.Text);
 				param.fThirdPipeS = float.Parse(tbx_Ladder3.Text);
@@ -534,6 +534,7 @@ namespace 极耳切割
 			}
 			catch
 			{
+				MessageBox.Show("参数有误，保存失败！");
 			}
 		}
 
@@ -541,31 +542,35 @@ namespace 极耳切割
 		{
 		}
 
+		/// <summary>
+		/// Each step's range label starts at the previous step's speed, so a speed box refreshes
+		/// the next step's label.
+		/// </summary>
 		private void tbx_Ladder1_TextChanged(object sender, EventArgs e)
-		{
-		}
-
-		private void tbx_Ladder2_TextChanged(object sender, EventArgs e)
 		{
 			label_Second.Text = tbx_Ladder1.Text + "-";
 		}
 
-		private void tbx_Ladder3_TextChanged(object sender, EventArgs e)
+		private void tbx_Ladder2_TextChanged(object sender, EventArgs e)
 		{
 			label_Third.Text = tbx_Ladder2.Text + "-";
 		}
 
-		private void tbx_Ladder4_TextChanged(object sender, EventArgs e)
+		private void tbx_Ladder3_TextChanged(object sender, EventArgs e)
 		{
 			label_Fourth.Text = tbx_Ladder3.Text + "-";
 		}
 
+		private void tbx_Ladder4_TextChanged(object sender, EventArgs e)
+		{
+			label_Fifth.Text = tbx_Ladder4.Text + "-";
+		}
+
 		/// <summary>
-		/// tbx_MinFre is also wired here, so editing it refreshes step 5's label too.
+		/// tbx_MinFre is also wired here; the last step has no next label to refresh.
 		/// </summary>
 		private void tbx_Ladder5_TextChanged(object sender, EventArgs e)
 		{
-			label_Fifth.Text = tbx_Ladder4.Text + "-";
 		}
 	}
 }

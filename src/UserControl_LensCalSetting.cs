@@ -126,8 +126,8 @@ namespace 极耳切割
             lsParam = FormClassParam.fcMarkClass[iCardNum].jmcLaserParam;
 
             bCycle = false;
-            // The thread is created unstarted so that IsAlive is false on the first 试刻 click, and
-            // btn_TryMark_Click takes the start branch.
+            // The thread is created unstarted so that IsAlive is false on the first marking click,
+            // and btn_TryMark_Click takes the start branch.
             thMark = new Thread(ThMark);
             thMark.IsBackground = true;
 
@@ -796,13 +796,18 @@ namespace 极耳切割
 
         private void btn_Lens_Click(object sender, EventArgs e)
         {
-            // This thread is not stored in thMark, so 试刻 cannot abort it. With 循环 checked it keeps
+            // One marking run at a time: while one is running this click starts nothing. The run
+            // is kept in thMark, so 试刻 stops it as it stops its own; with 循环 checked it keeps
             // running until the checkbox is cleared, and it finishes the pass in progress first.
-            Thread th = new Thread(new ParameterizedThreadStart(MarkLens));
-            th.IsBackground = true;
+            if (thMark.IsAlive)
+            {
+                return;
+            }
+            thMark = new Thread(new ParameterizedThreadStart(MarkLens));
+            thMark.IsBackground = true;
             // The boxed value must be an int, since MarkLens unboxes it with (int). Mode 0 selects
             // the rounded frame from InitDatas11.
-            th.Start((int)0);
+            thMark.Start((int)0);
         }
 
         /// <summary>
@@ -929,10 +934,15 @@ namespace 极耳切割
 
         private void btn_StaticCut_Click(object sender, EventArgs e)
         {
-            Thread th = new Thread(new ParameterizedThreadStart(MarkLens));
-            th.IsBackground = true;
+            // Like 标刻, only when no marking run is going on.
+            if (thMark.IsAlive)
+            {
+                return;
+            }
+            thMark = new Thread(new ParameterizedThreadStart(MarkLens));
+            thMark.IsBackground = true;
             // Mode 2 selects InitDatas3, the cut path built from jmcListPointF.
-            th.Start((int)2);
+            thMark.Start((int)2);
         }
 
         /// <summary>

@@ -63,55 +63,63 @@ namespace 极耳切割
         {
             int coderAddr1 = 0;
             int coderSpeed1 = 0;
-            while (true)
+            // The loop ends with the page.
+            while (!this.IsDisposed)
             {
-                PCI_Mark_DirectInstruction.TKPCI_GetCoderAddrAndSpeed(0, ref coderAddr1, ref coderSpeed1);
+                PCI_Mark_DirectInstruction.TKPCI_GetCoderAddrAndSpeed(iCardNum, ref coderAddr1, ref coderSpeed1);
                 // Invoke runs the update on the UI thread and blocks this loop until it is done.
-                this.Invoke(new EventHandler(delegate
+                try
                 {
-                    tbx_CoderAddr.Text = coderAddr1.ToString();  
+                    this.Invoke(new EventHandler(delegate
+                    {
+                        tbx_CoderAddr.Text = coderAddr1.ToString();  
+                    }
+                    ));
                 }
-                ));
+                catch (InvalidOperationException)
+                {
+                    // The page has no handle yet, or is being disposed: nothing to show now.
+                }
                 Thread.Sleep(1);
             }
         }
 
         private void UpdateUI()
         {
-            // If any value falls outside its control's Minimum/Maximum, the assignment throws and
-            // the remaining controls keep their old values.
+            // A value outside its control's Minimum/Maximum is shown at the nearest bound, so the
+            // remaining controls are loaded too.
             try
             {
                 //补偿参数
-                numUD_Diameter.Value = (decimal)osParam.fDiameter;          //直径
-                numUD_CoderPulse.Value = (decimal)osParam.fCoderPulse;      //编码器
+                numUD_Diameter.Value = FormClassParam.ValueInRange(numUD_Diameter, osParam.fDiameter);          //直径
+                numUD_CoderPulse.Value = FormClassParam.ValueInRange(numUD_CoderPulse, osParam.fCoderPulse);      //编码器
                 tbx_CoderRatio.Text = osParam.fCoderMul.ToString();         //比
-                numUD_TheoryLen.Value = (decimal)osParam.fJPTheoryLen;      //理论
-                numUD_RealityLen.Value = (decimal)osParam.fJPRealityLen;    //实际
+                numUD_TheoryLen.Value = FormClassParam.ValueInRange(numUD_TheoryLen, osParam.fJPTheoryLen);      //理论
+                numUD_RealityLen.Value = FormClassParam.ValueInRange(numUD_RealityLen, osParam.fJPRealityLen);    //实际
 
                 //设备参数
                 cbx_PipeLineDirection1.SelectedIndex = osParam.iPipelineDirection;                //流水线方向
-                numUD_PipelineSpeedMax.Value = (decimal)osParam.fPipelineSpeedMax;      //流水线速度
-                numUD_PipelineSpeedMin.Value = (decimal)osParam.fPipelineSpeedMin;      //流水线速度
-                numUD_JiErCutSpeed.Value = (decimal)osParam.fJiErCutSpeed;        //极耳速度
-                numUD_BaseCutSpeed.Value = (decimal)osParam.fBaseCutSpeed;          //基材速度
+                numUD_PipelineSpeedMax.Value = FormClassParam.ValueInRange(numUD_PipelineSpeedMax, osParam.fPipelineSpeedMax);      //流水线速度
+                numUD_PipelineSpeedMin.Value = FormClassParam.ValueInRange(numUD_PipelineSpeedMin, osParam.fPipelineSpeedMin);      //流水线速度
+                numUD_JiErCutSpeed.Value = FormClassParam.ValueInRange(numUD_JiErCutSpeed, osParam.fJiErCutSpeed);        //极耳速度
+                numUD_BaseCutSpeed.Value = FormClassParam.ValueInRange(numUD_BaseCutSpeed, osParam.fBaseCutSpeed);          //基材速度
 
                 //切入线切出线
                 chBox_CutOver.Checked = osParam.bCutOverEnable;             //切入线开启
-                numUD_CutOverLH.Value = (decimal)osParam.fCutOverLH;        //切入线高
-                numUD_CutOverR.Value = (decimal)osParam.fCutOverR;          //切入线R
-                numUD_CutOverLDis.Value = (decimal)osParam.fCutOverLDis;    //切入线平移距离
-                numUD_CutOverAngle.Value = (decimal)osParam.fCutOverAngle;  //切入线角度
-                numUD_CutOverPower.Value = (decimal)osParam.fCutOverPower;  //切入线功率
-                numUD_CutOverFre.Value = (decimal)osParam.fCutOverFre;      //切入线频率
+                numUD_CutOverLH.Value = FormClassParam.ValueInRange(numUD_CutOverLH, osParam.fCutOverLH);        //切入线高
+                numUD_CutOverR.Value = FormClassParam.ValueInRange(numUD_CutOverR, osParam.fCutOverR);          //切入线R
+                numUD_CutOverLDis.Value = FormClassParam.ValueInRange(numUD_CutOverLDis, osParam.fCutOverLDis);    //切入线平移距离
+                numUD_CutOverAngle.Value = FormClassParam.ValueInRange(numUD_CutOverAngle, osParam.fCutOverAngle);  //切入线角度
+                numUD_CutOverPower.Value = FormClassParam.ValueInRange(numUD_CutOverPower, osParam.fCutOverPower);  //切入线功率
+                numUD_CutOverFre.Value = FormClassParam.ValueInRange(numUD_CutOverFre, osParam.fCutOverFre);      //切入线频率
 
                 chBox_CutOut.Checked = osParam.bCutOutEnable;               //切出线开启
-                numUD_CutOutLH.Value = (decimal)osParam.fCutOutLH;          //切出线高
-                numUD_CutOutR.Value = (decimal)osParam.fCutOutR;            //切出线R
-                numUD_CutOutLDis.Value = (decimal)osParam.fCutOutLDis;      //切出线平移距离
-                numUD_CutOutAngle.Value = (decimal)osParam.fCutOutAngle;    //切出线角度
-                numUD_CutOutPower.Value = (decimal)osParam.fCutOutPower;    //切出线功率
-                numUD_CutOutFre.Value = (decimal)osParam.fCutOutFre;        //切出线频率
+                numUD_CutOutLH.Value = FormClassParam.ValueInRange(numUD_CutOutLH, osParam.fCutOutLH);          //切出线高
+                numUD_CutOutR.Value = FormClassParam.ValueInRange(numUD_CutOutR, osParam.fCutOutR);            //切出线R
+                numUD_CutOutLDis.Value = FormClassParam.ValueInRange(numUD_CutOutLDis, osParam.fCutOutLDis);      //切出线平移距离
+                numUD_CutOutAngle.Value = FormClassParam.ValueInRange(numUD_CutOutAngle, osParam.fCutOutAngle);    //切出线角度
+                numUD_CutOutPower.Value = FormClassParam.ValueInRange(numUD_CutOutPower, osParam.fCutOutPower);    //切出线功率
+                numUD_CutOutFre.Value = FormClassParam.ValueInRange(numUD_CutOutFre, osParam.fCutOutFre);        //切出线频率
 
                 cbx_PulseWidth.SelectedIndex = osParam.iPulseWidthIndex;
             }
@@ -130,8 +138,8 @@ namespace 极耳切割
                 //补偿参数
                 osParam.fDiameter = (float)numUD_Diameter.Value;
                 osParam.fCoderPulse = (float)numUD_CoderPulse.Value;
-                // A non-numeric ratio throws here. The catch re-enables the button and nothing is
-                // written to the file, but the two fields above are already changed in osParam.
+                // A non-numeric ratio throws here. The catch says so and re-enables the button;
+                // nothing is written to the file or handed to the card.
                 osParam.fCoderMul = float.Parse(tbx_CoderRatio.Text);
                 osParam.fJPTheoryLen = (float)numUD_TheoryLen.Value;
                 osParam.fJPRealityLen = (float)numUD_RealityLen.Value;
@@ -199,7 +207,12 @@ namespace 极耳切割
 
                 osXml.SetParam(fId[csIndex++].Name, osParam.iPulseWidthIndex.ToString());
 
-                osXml.Save();
+                // A file that cannot be written is reported like a wrong entry, and the card keeps
+                // its settings.
+                if (osXml.Save() < 0)
+                {
+                    throw new System.IO.IOException(FormClassParam.fcMarkClass[iCardNum].jmcOSPPath);
+                }
 
                 // Both parameter sets go back into the shared per-card entry before the main form
                 // and the preview re-read it.
@@ -218,6 +231,7 @@ namespace 极耳切割
             }
             catch
             { 
+                MessageBox.Show("参数有误或文件无法保存，保存失败！");
                 btn_Confirm.Enabled = true;
             }
         }

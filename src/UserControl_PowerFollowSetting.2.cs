@@ -97,7 +97,12 @@ namespace 极耳切割
             }
             else
             {
+                // The running thread may be past its last check of the flags; a new one takes its
+                // place so that a preview still follows.
                 thPulleyPaging.Abort();
+                thPulleyPaging = new System.Threading.Thread(ThreadFunc);
+                thPulleyPaging.IsBackground = true;
+                thPulleyPaging.Start();
             }
         }
         private void ThreadFunc()
@@ -158,53 +163,52 @@ namespace 极耳切割
             RBParamShow(cpRB);
             RLParamShow(cpRL);
             chbx_TJCutEnable.Checked = pfParam.bTJCutEnable;
-            // NumericUpDown.Value throws ArgumentOutOfRangeException when a stored value lies
-            // outside the control's Minimum and Maximum. The catch in InitParam then stops loading
-            // at that control.
-            numUD_TJOverlap.Value = (decimal)(float)(pfParam.fTJOverlap);
-            numUD_TJEnergy.Value = (decimal)(float)(pfParam.fTJEnergy);
-            numUD_TJSpeedM.Value = (decimal)(float)(pfParam.fTJSpeedM);
-            numUD_LJH.Value = (decimal)(float)pfParam.fLJHeight;
-            numUD_LJOverlap.Value = (decimal)(float)(pfParam.fLJOverlap);
-            numUD_LJEnergy.Value = (decimal)(float)(pfParam.fLJEnergy);
-            numUD_LJSpeedM.Value = (decimal)(float)(pfParam.fLJSpeedM);
+            // A stored value outside a control's Minimum and Maximum is shown at the nearest
+            // bound, so loading goes on to the last control and to SetPower.
+            numUD_TJOverlap.Value = FormClassParam.ValueInRange(numUD_TJOverlap, pfParam.fTJOverlap);
+            numUD_TJEnergy.Value = FormClassParam.ValueInRange(numUD_TJEnergy, pfParam.fTJEnergy);
+            numUD_TJSpeedM.Value = FormClassParam.ValueInRange(numUD_TJSpeedM, pfParam.fTJSpeedM);
+            numUD_LJH.Value = FormClassParam.ValueInRange(numUD_LJH, pfParam.fLJHeight);
+            numUD_LJOverlap.Value = FormClassParam.ValueInRange(numUD_LJOverlap, pfParam.fLJOverlap);
+            numUD_LJEnergy.Value = FormClassParam.ValueInRange(numUD_LJEnergy, pfParam.fLJEnergy);
+            numUD_LJSpeedM.Value = FormClassParam.ValueInRange(numUD_LJSpeedM, pfParam.fLJSpeedM);
 
             chbx_RJDefaultEn.Checked = pfParam.bRJEnable;
-            numUD_RJH.Value = (decimal)(float)pfParam.fRJHeight;
-            numUD_RJOverlap.Value = (decimal)(float)(pfParam.fRJOverlap);
-            numUD_RJEnergy.Value = (decimal)(float)(pfParam.fRJEnergy);
-            numUD_RJSpeedM.Value = (decimal)(float)(pfParam.fRJSpeedM);
-            numUD_LSH.Value = (decimal)(float)pfParam.fLSHeight;
-            numUD_LSOverlap.Value = (decimal)(float)(pfParam.fLSOverlap);
-            numUD_LSEnergy.Value = (decimal)(float)(pfParam.fLSEnergy);
-            numUD_LSSpeedM.Value = (decimal)(float)(pfParam.fLSSpeedM);
+            numUD_RJH.Value = FormClassParam.ValueInRange(numUD_RJH, pfParam.fRJHeight);
+            numUD_RJOverlap.Value = FormClassParam.ValueInRange(numUD_RJOverlap, pfParam.fRJOverlap);
+            numUD_RJEnergy.Value = FormClassParam.ValueInRange(numUD_RJEnergy, pfParam.fRJEnergy);
+            numUD_RJSpeedM.Value = FormClassParam.ValueInRange(numUD_RJSpeedM, pfParam.fRJSpeedM);
+            numUD_LSH.Value = FormClassParam.ValueInRange(numUD_LSH, pfParam.fLSHeight);
+            numUD_LSOverlap.Value = FormClassParam.ValueInRange(numUD_LSOverlap, pfParam.fLSOverlap);
+            numUD_LSEnergy.Value = FormClassParam.ValueInRange(numUD_LSEnergy, pfParam.fLSEnergy);
+            numUD_LSSpeedM.Value = FormClassParam.ValueInRange(numUD_LSSpeedM, pfParam.fLSSpeedM);
 
             chbx_RSDefaultEn.Checked = pfParam.bRSEnable;
-            numUD_RSH.Value = (decimal)(float)pfParam.fRSHeight;
-            numUD_RSOverlap.Value = (decimal)(float)(pfParam.fRSOverlap);
-            numUD_RSEnergy.Value = (decimal)(float)(pfParam.fRSEnergy);
-            numUD_RSSpeedM.Value = (decimal)(float)(pfParam.fRSSpeedM);
-            numUD_LBH.Value = (decimal)(float)pfParam.fLBHeight;
-            numUD_LBOverlap.Value = (decimal)(float)(pfParam.fLBOverlap);
-            numUD_LBEnergy.Value = (decimal)(float)(pfParam.fLBEnergy);
-            numUD_LBSpeedM.Value = (decimal)(float)(pfParam.fLBSpeedM);
+            numUD_RSH.Value = FormClassParam.ValueInRange(numUD_RSH, pfParam.fRSHeight);
+            numUD_RSOverlap.Value = FormClassParam.ValueInRange(numUD_RSOverlap, pfParam.fRSOverlap);
+            numUD_RSEnergy.Value = FormClassParam.ValueInRange(numUD_RSEnergy, pfParam.fRSEnergy);
+            numUD_RSSpeedM.Value = FormClassParam.ValueInRange(numUD_RSSpeedM, pfParam.fRSSpeedM);
+            numUD_LBH.Value = FormClassParam.ValueInRange(numUD_LBH, pfParam.fLBHeight);
+            numUD_LBOverlap.Value = FormClassParam.ValueInRange(numUD_LBOverlap, pfParam.fLBOverlap);
+            numUD_LBEnergy.Value = FormClassParam.ValueInRange(numUD_LBEnergy, pfParam.fLBEnergy);
+            numUD_LBSpeedM.Value = FormClassParam.ValueInRange(numUD_LBSpeedM, pfParam.fLBSpeedM);
 
             chbx_RBDefaultEn.Checked = pfParam.bRBEnable;
-            numUD_RBH.Value = (decimal)(float)pfParam.fRBHeight;
-            numUD_RBOverlap.Value = (decimal)(float)(pfParam.fRBOverlap);
-            numUD_RBEnergy.Value = (decimal)(float)(pfParam.fRBEnergy);
-            numUD_RBSpeedM.Value = (decimal)(float)(pfParam.fRBSpeedM);
-            numUD_LLOverlap.Value = (decimal)(float)(pfParam.fLLOverlap);
-            numUD_LLEnergy.Value = (decimal)(float)(pfParam.fLLEnergy);
-            numUD_LLSpeedM.Value = (decimal)(float)(pfParam.fLLSpeedM);
+            numUD_RBH.Value = FormClassParam.ValueInRange(numUD_RBH, pfParam.fRBHeight);
+            numUD_RBOverlap.Value = FormClassParam.ValueInRange(numUD_RBOverlap, pfParam.fRBOverlap);
+            numUD_RBEnergy.Value = FormClassParam.ValueInRange(numUD_RBEnergy, pfParam.fRBEnergy);
+            numUD_RBSpeedM.Value = FormClassParam.ValueInRange(numUD_RBSpeedM, pfParam.fRBSpeedM);
+            numUD_LLOverlap.Value = FormClassParam.ValueInRange(numUD_LLOverlap, pfParam.fLLOverlap);
+            numUD_LLEnergy.Value = FormClassParam.ValueInRange(numUD_LLEnergy, pfParam.fLLEnergy);
+            numUD_LLSpeedM.Value = FormClassParam.ValueInRange(numUD_LLSpeedM, pfParam.fLLSpeedM);
 
             chbx_RLDefaultEn.Checked = pfParam.bRLEnable;
-            numUD_RLOverlap.Value = (decimal)(float)(pfParam.fRLOverlap);
-            numUD_RLEnergy.Value = (decimal)(float)(pfParam.fRLEnergy);
-            numUD_RLSpeedM.Value = (decimal)(float)(pfParam.fRLSpeedM);
-            numUD_MHOverlap.Value = (decimal)(float)(pfParam.fMHOverlap);
-            numUD_MHEnergy.Value = (decimal)(float)(pfParam.fMHEnergy);
-            numUD_MHSpeedM.Value = (decimal)(float)(pfParam.fMHSpeedM);
+            numUD_RLOverlap.Value = FormClassParam.ValueInRange(numUD_RLOverlap, pfParam.fRLOverlap);
+            numUD_RLEnergy.Value = FormClassParam.ValueInRange(numUD_RLEnergy, pfParam.fRLEnergy);
+            numUD_RLSpeedM.Value = FormClassParam.ValueInRange(numUD_RLSpeedM, pfParam.fRLSpeedM);
+            numUD_MHOverlap.Value = FormClassParam.ValueInRange(numUD_MHOverlap, pfParam.fMHOverlap);
+            numUD_MHEnergy.Value = FormClassParam.ValueInRange(numUD_MHEnergy, pfParam.fMHEnergy);
+            numUD_MHSpeedM.Value = FormClassParam.ValueInRange(numUD_MHSpeedM, pfParam.fMHSpeedM);
             // These handlers are called directly with a null sender and null args, so they must
             // not use either.
             numUD_LJH_ValueChanged(null, null);
@@ -427,7 +431,11 @@ namespace 极耳切割
                 thBtnChange.IsBackground = true;
                 thBtnChange.Start();
             }
-            catch { }
+            catch
+            {
+                MessageBox.Show("参数有误或文件无法保存，保存失败！");
+                btn_Confirm.Enabled = true;
+            }
         }
         //按钮状态改变
         private void ButtonStatusChange()
@@ -592,8 +600,9 @@ namespace 极耳切割
             {
                 cutP.fEnergyMax = (float)Math.Round(ltParam.fEnergyLimit * ltParam.fCenterFre / cutP.fFre, 2);
             }
-            // Any zero input would divide by zero below, so the cap value 5 is shown instead.
-            if (energy == 0 || speed == 0 || overlap == 0)
+            // A zero energy or speed would divide by zero below, so the cap value 5 is shown
+            // instead.
+            if (energy == 0 || speed == 0)
             {
                 cutP.fSpeedMMax = 5;
             }

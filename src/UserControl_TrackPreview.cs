@@ -460,8 +460,14 @@ namespace 极耳切割
                 //绘制原点
                 g.DrawLine(xFullline, new System.Drawing.PointF(0, tempHeight), new System.Drawing.PointF(picBox_Preview.Width, tempHeight));
                 g.DrawLine(xFullline, new System.Drawing.PointF(tempWidth, 0), new System.Drawing.PointF(tempWidth, picBox_Preview.Height));
-                picBox_Preview.SizeMode = PictureBoxSizeMode.Normal;
-                picBox_Preview.Image = bitMap;
+                // The picture box, like the labels above, is only touched on the UI thread.
+                this.Invoke(new EventHandler(
+                    (a, e) =>
+                    {
+                        picBox_Preview.SizeMode = PictureBoxSizeMode.Normal;
+                        picBox_Preview.Image = bitMap;
+                    })
+                    );
             }
         }
 
@@ -617,6 +623,8 @@ namespace 极耳切割
             }
             catch
             {
+                // The next click starts a preview again, as the button says.
+                bStart = false;
                 btn_RedLightPre.Enabled = true;
                 btn_RedLightPre.Text = "红光预览On";
             }
@@ -721,7 +729,8 @@ namespace 极耳切割
             PointF[] tempPoints = FormClassParam.fcMarkClass[iCardNum].jmcListPointF.ToArray();
             //设置打标文件
             List<TKPCI_Object> objList = new List<TKPCI_Object>();
-            for (int i = 0; i < tempPoints.Length - 11; i += 10)
+            // Each pair of neighbouring points is one line, so the red light traces the whole path.
+            for (int i = 0; i < tempPoints.Length - 1; i++)
             {
                 TKPCI_Object object1 = new TKPCI_Object();
                 object1.fLineStartPointX = tempPoints[i].X;

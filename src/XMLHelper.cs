@@ -21,8 +21,8 @@ namespace 极耳切割
 
         public XMLHelper(string path)
         {
-            // Any failure while reading, including malformed XML, replaces the file with an empty
-            // Config root, so the settings it held are lost.
+            // Any failure while reading, including malformed XML, starts an empty Config root in
+            // memory and leaves the file as it is until the next write.
             try
             {
                 this.xmlPath = path;
@@ -55,12 +55,12 @@ namespace 极耳切割
             {
                 this.xd = new System.Xml.Linq.XDocument(new System.Xml.Linq.XElement("Config"));
                 this.cfg = xd.Element("Config");
-                xd.Save(xmlPath);
             }
         }
 
         public void InitXml(string path)
         {
+            this.xmlPath = path;
             this.xd = new System.Xml.Linq.XDocument(new System.Xml.Linq.XElement("Config"));
             this.cfg = this.xd.Element("Config");
             xd.Save(xmlPath);
@@ -384,8 +384,7 @@ namespace 极耳切割
                 // searched. A missing name returns -1.
                 var child = cfg.Element(name);
                 child.Remove();
-                Save();
-                return 0;
+                return Save();
             }
             catch
             {

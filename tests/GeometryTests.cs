@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using Xunit;
 using 极耳切割;
@@ -34,6 +35,7 @@ namespace Tests
         public void CornerArcsJoinTheSidesOfARoundedTab()
         {
             JierSizeParams size = new JierSizeParams { fJierHeight = 20, fJierTopWidth = 20, fJierBottomWidth = 30, fLeftTopRadius = 1, fRightTopRadius = 1, fLeftBottomRadius = 1, fRightBottomRadius = 1 };
+            size.fJierBackLine = 5;
             JierObject tab = FormClassParam.JierSizeDesign(size);
             Point(End(tab.CircleLeftBottomCorner), tab.LineLeft.dStartX, tab.LineLeft.dStartY);
             Point(Start(tab.CircleLeftTopCorner), tab.LineLeft.dEndX, tab.LineLeft.dEndY);
@@ -44,6 +46,9 @@ namespace Tests
             // The outline starts and ends on the base line.
             Assert.Equal(0, Start(tab.CircleLeftBottomCorner)[1], 3);
             Assert.Equal(0, End(tab.CircleRightBottomCorner)[1], 3);
+            // The lead-out starts there and is as long as the back line.
+            Point(End(tab.CircleRightBottomCorner), tab.LineEnd.dStartX, tab.LineEnd.dStartY);
+            Assert.Equal(5, tab.LineEnd.dEndX - tab.LineEnd.dStartX, 3);
         }
 
         [Fact]
@@ -114,6 +119,40 @@ namespace Tests
             Assert.Equal(new[] { 1, 2, 3, 4, 7, 8, 9 }, waves());
             mark.jmcPowerFolParam.bRJEnable = true;
             Assert.Equal(new[] { 1, 2, 3, 4 }, waves());
+
+            // Unsynced, the right side's pieces follow its own heights, not the left's: no RS
+            // piece without RS height, and no RJ line while RJ stays inside the corner arc.
+            mark.jmcPowerFolParam.bRJEnable = false;
+            mark.jmcPowerFolParam.fRJHeight = 2;
+            mark.jmcPowerFolParam.fRSHeight = 0;
+            mark.jmcPowerFolParam.fRBHeight = 18;
+            Assert.Equal(new[] { 1, 2, 3, 4, 7, 9 }, waves());
+            mark.jmcPowerFolParam.fRJHeight = 0.5f;
+            mark.jmcPowerFolParam.fRSHeight = 15.5f;
+            mark.jmcPowerFolParam.fRBHeight = 4;
+            waves();
+            Assert.DoesNotContain(FormClassParam.fcListJiPian[0], l => l.iWave == 7 && l.obj[0].iType == 1);
+        }
+
+        [Fact]
+        public void ScrapCutLinesRunOnFromTheEndsOfTheirArcs()
+        {
+            JierMarkClass mark = new JierMarkClass();
+            FormClassParam.fcMarkClass[0] = mark;
+            mark.InitParam(TestProgram.CardFolder(TestProgram.NewDataFolder(), 0));
+            // 出头废片 at the shipped radius 2 and 60°: the arc ends 1.732 along X.
+            mark.jmcListPointF.Clear();
+            mark.CutOut_MarkFly_Generate(0);
+            Assert.True(TestProgram.MaxStep(mark.jmcListPointF) < 0.1);
+            // 出头废片直接打标 with a half-unit radius; the card's positions are in 0.01 units and
+            // the last one parks the galvo at 0.
+            mark.jmcOtherSettingParam.fCutOutR = 2.5f;
+            mark.CutOut(0);
+            byte[] row = new byte[131072];
+            Buffer.BlockCopy(FormClassParam.fcDatas128K, 0, row, 0, row.Length);
+            List<PointF> points = TestProgram.Positions(row);
+            Assert.Equal(new PointF(250, 1000), points[points.Count - 2]);
+            Assert.True(TestProgram.MaxStep(points.Take(points.Count - 1).ToList()) < 5);
         }
 
         [Fact]

@@ -31,12 +31,18 @@ namespace Tests
             Button tryMark = TestProgram.Field<Button>(page, "btn_TryMark");
             tryMark.PerformClick();
             TestProgram.Pump(() => File.Exists(dat) && Card.SentBytes(0) >= 2 * new FileInfo(dat).Length);
-            byte[] line = File.ReadAllBytes(dat);
-            Assert.Equal(line, TestProgram.Slice(Card.Sent(0), line.Length));
-            // The 10 mm line is centred on the new offset, so the galvo first goes to X = 1.5 − 5.
-            Assert.Equal(0x800000 - 350, System.BitConverter.ToInt32(line, Index(line, 0x50)) & 0xFFFFFF);
+            // While it runs, 标刻 and 静态切割 start no second run on the shared buffer.
+            System.Threading.Thread run = TestProgram.Field<System.Threading.Thread>(page, "thMark");
+            TestProgram.Field<Button>(page, "btn_Lens").PerformClick();
+            TestProgram.Field<Button>(page, "btn_StaticCut").PerformClick();
+            Assert.Same(run, TestProgram.Field<System.Threading.Thread>(page, "thMark"));
             tryMark.PerformClick();
             Assert.Equal(1, Card.TKPCI_Stub_Stops(0));
+            TestProgram.Pump(() => !run.IsAlive);
+            byte[] line = File.ReadAllBytes(dat);
+            Assert.Equal(line, Card.Sent(0, line.Length));
+            // The 10 mm line is centred on the new offset, so the galvo first goes to X = 1.5 − 5.
+            Assert.Equal(0x800000 - 350, System.BitConverter.ToInt32(line, Index(line, 0x50)) & 0xFFFFFF);
             // On card 1's page, stopping 试刻 stops card 1 alone.
             UserControl_LensCalSetting page1 = TestProgram.Show(new UserControl_LensCalSetting());
             page1.InitLensCal(1);
@@ -54,7 +60,7 @@ namespace Tests
             System.Collections.Generic.List<byte[]> cuts = new System.Collections.Generic.List<byte[]>();
             foreach (string button in new[] { "btn_Lens", "btn_StaticCut", "btn_StaticCut" })
             {
-                System.Threading.Thread.Sleep(300);
+                TestProgram.Pump(() => !TestProgram.Field<System.Threading.Thread>(page, "thMark").IsAlive);
                 Card.TKPCI_Stub_Clear(0);
                 File.Delete(dat);
                 TestProgram.Field<Button>(page, button).PerformClick();

@@ -22,7 +22,8 @@ namespace Tests
             AutoResetEvent connected = new AutoResetEvent(false);
             AutoResetEvent gotData = new AutoResetEvent(false);
             client.ConnSucceed += () => { Interlocked.Increment(ref connects); connected.Set(); };
-            client.ConnError += () => { };
+            int errors = 0;
+            client.ConnError += () => Interlocked.Increment(ref errors);
             client.RecieveData += (byts, num) => { received = Encoding.ASCII.GetString(byts, 0, num); gotData.Set(); };
 
             client.Connect(point);
@@ -48,9 +49,31 @@ namespace Tests
             client.Send("again");
             Assert.Equal("again", Receive(peer2, 5));
 
+            // A reset connection is reported and built again too.
+            peer2.LingerState = new LingerOption(true, 0);
+            peer2.Close();
+            peer2 = listener.AcceptSocket();
+            Assert.True(connected.WaitOne(5000));
+            Assert.Equal(1, errors);
+
+            // While the server is down the client retries once a second, until it is back.
+            listener.Stop();
+            peer2.Close();
+            Thread.Sleep(2500);
+            Assert.InRange(errors, 2, 5);
+            listener = new TcpListener(point);
+            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            listener.Start();
+            peer2 = listener.AcceptSocket();
+            Assert.True(connected.WaitOne(5000));
+            client.Send("back");
+            Assert.Equal("back", Receive(peer2, 4));
+
             Assert.True(client.Disconnect());
             Assert.False(client._bIsConnected);
             Assert.Equal(0, peer2.Receive(new byte[8]));
+            Thread.Sleep(300);
+            Assert.False(listener.Pending());
             listener.Stop();
         }
 

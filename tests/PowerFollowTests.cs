@@ -69,6 +69,24 @@ namespace Tests
         }
 
         [Fact]
+        public void StoredValueOutsideABoxIsShownAtItsBoundAndLoadingGoesOn()
+        {
+            string dir;
+            TestProgram.Start(out dir, d =>
+            {
+                XMLHelper xml = new XMLHelper(TestProgram.CardFolder(d, 1) + "/PowerFollowingParam.xml");
+                xml.SetParam("fTJOverlap", "0");
+                xml.SetParam("fMHSpeedM", "1.5");
+                xml.Save();
+            });
+            UserControl_PowerFollowSetting page = new UserControl_PowerFollowSetting();
+            page.InitParam(1);
+            Assert.Equal(0.1m, TestProgram.Field<NumericUpDown>(page, "numUD_TJOverlap").Value);
+            Assert.Equal(1.5m, TestProgram.Field<NumericUpDown>(page, "numUD_MHSpeedM").Value);
+            Assert.Equal(10, FormClassParam.fcMarkClass[1].jmcListSetPower.Count);
+        }
+
+        [Fact]
         public void LadderDialogSavesSpeedsPowersAndMinimumFrequency()
         {
             string dir;
@@ -86,10 +104,13 @@ namespace Tests
             Assert.Equal(new[] { "15", "1.5", "20", "0.7", "30", "0.8", "40", "0.9", "50", "1", "120" }, new XMLHelper(path).ReadChildNode());
             Assert.Equal(1.5f, FormClassParam.fcMarkClass[0].jmcLadderParam.fFirstPowerM);
 
-            // A speed that is not a number saves nothing.
+            // A speed that is not a number saves nothing, and says so.
             TestProgram.Field<TextBox>(page, "tbx_Ladder2").Text = "x";
             TestProgram.Field<TextBox>(page, "tbx_Ladder1").Text = "16";
+            bool warned = false;
+            TestProgram.AnswerModal("MessageBoxForm", f => { warned = true; f.Close(); });
             TestProgram.Field<Button>(page, "btn_Confirm").PerformClick();
+            Assert.True(warned);
             Assert.Equal("15", new XMLHelper(path).ReadChildNode()[0]);
             Assert.Equal(15f, FormClassParam.fcMarkClass[0].jmcLadderParam.fFirstPipeS);
         }

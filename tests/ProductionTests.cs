@@ -42,14 +42,13 @@ namespace Tests
             Assert.Equal(queue.SelectMany(p => p), Card.Sent(0));
             Assert.Equal(0x800000 + (int)(mark.jmcOtherSettingParam.fCutOverLH * 100), Word(queue[0], 1) & 0xFFFFFF);
 
-            // 出头废片: the cut-out queue, then empty packets to the end of the row.
+            // 出头废片: the cut-out queue alone, nothing after it.
             queue = mark.jmcCutOutQD.ToArray().Cast<byte[]>().ToArray();
             Card.TKPCI_Stub_Clear(0);
             TestProgram.Button(page, "出头废片").PerformClick();
-            TestProgram.Pump(() => Card.SentBytes(0) == 131072L * 512);
-            sent = Card.Sent(0);
-            Assert.Equal(queue.SelectMany(p => p), sent.Take(queue.Length * 512));
-            Assert.All(sent.Skip(queue.Length * 512).Take(131072), b => Assert.Equal(0, b));
+            TestProgram.Pump(() => Card.SentBytes(0) >= queue.Length * 512);
+            System.Threading.Thread.Sleep(200);
+            Assert.Equal(queue.SelectMany(p => p), Card.Sent(0));
 
             // 出头废片直接打标: whole rows, beginning with the power slot of the base cut (wave 4).
             Card.TKPCI_Stub_Clear(0);

@@ -19,6 +19,15 @@ namespace Tests
             FormClassParam.JierSizeParamInit(path);
             Assert.Equal(new[] { "1-1", "2-1" }, FormClassParam.fcDicJierObj.Keys);
             Assert.Equal(15f, FormClassParam.fcDicJierObj["2-1"].fJierHeight);
+            // A second load reads the same entries again; a wrong entry beside J1-1 gives "1-1"
+            // the defaults that are written for it.
+            FormClassParam.JierSizeParamInit(path);
+            Assert.Equal(new[] { "1-1", "2-1" }, FormClassParam.fcDicJierObj.Keys);
+            string broken = dir + "/Broken.xml";
+            File.WriteAllText(broken, "<Config>" + Tab("J1-1", 20, 10, 20) + "<J3-1><a>1</a></J3-1></Config>");
+            FormClassParam.JierSizeParamInit(broken);
+            Assert.Equal(0f, FormClassParam.fcDicJierObj["1-1"].fJierHeight);
+            FormClassParam.JierSizeParamInit(path);
 
             JierMarkClass mark = new JierMarkClass();
             mark.jmcLensCalParam.dOffsetX = 1;
@@ -45,12 +54,13 @@ namespace Tests
             Assert.Equal("2-1", copy[0].sParam);
             Assert.Null(FormClassParam.Clone<JiPianSectionParam>(null));
 
-            // CopyFolder copies files and subfolders, and fails onto files that exist; a failure
-            // inside a subfolder stays there.
+            // CopyFolder copies files and subfolders, and fails onto files that exist, also when
+            // they lie in a subfolder.
             string target = dir + "/Copy";
             Assert.Equal(1, FormClassParam.CopyFolder(dir + "/JiErProjects/Test", target));
             Assert.Equal(File.ReadAllBytes(TestProgram.CardFolder(dir, 1) + "/LaserParam.xml"), File.ReadAllBytes(target + "/Card1/LaserParam.xml"));
             Assert.Equal(-1, FormClassParam.CopyFolder(dir + "/JiErProjects/Test", target));
+            Assert.Equal(-1, FormClassParam.CopyFolder(dir + "/JiErProjects", dir + "/JiErProjects"));
             Assert.Equal(1, FormClassParam.CopyFolder(dir + "/JiErProjects", dir));
         }
 

@@ -32,16 +32,21 @@ namespace Tests
                 .Invoke(page, new object[] { grid, new DataGridViewCellEventArgs(5, 0) });
             Assert.Equal("28", grid.Rows[0].Cells[2].Value.ToString());
             Assert.Equal("75.96", grid.Rows[0].Cells[6].Value.ToString());
+            // The angle back to the top width takes the bottom radii off too: 32 − 1 − 1 − 40 / tan.
+            grid.Rows[0].Cells[6].Value = "75.96";
+            page.GetType().GetMethod("DGView_CellEndEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(page, new object[] { grid, new DataGridViewCellEventArgs(6, 0) });
+            Assert.Equal("20.00", grid.Rows[0].Cells[4].Value.ToString());
 
-            // Three tabs grown by 1 mm each from the sheet's first tab, reversed, then the first
+            // Three tabs grown by 1 mm each from the edited first tab, reversed, then the first
             // deleted.
             TestProgram.Field<ComboBox>(page, "cbx_JiErCount").SelectedIndex = 2;
             TestProgram.Field<NumericUpDown>(page, "numUD_WidthGrowing").Value = 1;
             TestProgram.Field<Button>(page, "btn_Create").PerformClick();
-            Assert.Equal(new[] { "30", "31", "32" }, column(5));
+            Assert.Equal(new[] { "32", "33", "34" }, column(5));
             Assert.Equal(new[] { "60", "61", "62" }, column(1));
             TestProgram.Field<Button>(page, "btn_Reverse").PerformClick();
-            Assert.Equal(new[] { "32", "31", "30" }, column(5));
+            Assert.Equal(new[] { "34", "33", "32" }, column(5));
             // Mono's bound grid takes away its last row whichever row is removed, so only the count
             // and the renumbering are checked.
             TestProgram.Field<Button>(page, "btn_DeleteSelected").PerformClick();
@@ -50,6 +55,13 @@ namespace Tests
 
             TestProgram.Field<ComboBox>(page, "cbx_BeginSection").SelectedIndex = 1;
             TestProgram.Field<CheckBox>(page, "chBox_UserJiEr").Checked = false;
+            // 计算 without a measured length says so and keeps the multiplier.
+            TestProgram.Field<NumericUpDown>(page, "numUD_RealityLen").Value = 0;
+            bool warned = false;
+            TestProgram.AnswerModal("MessageBoxForm", f => { warned = true; f.Close(); });
+            TestProgram.Field<Button>(page, "btn_Count").PerformClick();
+            Assert.True(warned);
+            Assert.Equal(1018.592f, FormClassParam.fcMarkClass[0].jmcOtherSettingParam.fCoderMul);
             // 计算: the multiplier scales by theory 310 over the measured 320.
             TestProgram.Field<NumericUpDown>(page, "numUD_RealityLen").Value = 320;
             TestProgram.Field<Button>(page, "btn_Count").PerformClick();

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -99,6 +101,36 @@ namespace Tests
             return part;
         }
 
+        /// <summary>
+        /// The galvo positions in card data, in the card's 0.01 units: each X command (0x50)
+        /// followed by its Y command (0x51).
+        /// </summary>
+        public static List<PointF> Positions(byte[] data)
+        {
+            List<PointF> points = new List<PointF>();
+            for (int i = 0; i + 8 <= data.Length; i += 4)
+            {
+                if (data[i + 3] == 0x50 && data[i + 7] == 0x51)
+                {
+                    points.Add(new PointF((BitConverter.ToInt32(data, i) & 0xFFFFFF) - 0x800000, (BitConverter.ToInt32(data, i + 4) & 0xFFFFFF) - 0x800000));
+                }
+            }
+            return points;
+        }
+
+        /// <summary>
+        /// The longest step between two points in a row.
+        /// </summary>
+        public static double MaxStep(List<PointF> points)
+        {
+            double step = 0;
+            for (int i = 1; i < points.Count; i++)
+            {
+                step = Math.Max(step, Math.Sqrt(Math.Pow(points[i].X - points[i - 1].X, 2) + Math.Pow(points[i].Y - points[i - 1].Y, 2)));
+            }
+            return step;
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
@@ -122,9 +154,9 @@ namespace Tests
             return TKPCI_Stub_Sent(id, null, 0);
         }
 
-        public static byte[] Sent(int id)
+        public static byte[] Sent(int id, long max = long.MaxValue)
         {
-            byte[] sent = new byte[SentBytes(id)];
+            byte[] sent = new byte[Math.Min(SentBytes(id), max)];
             TKPCI_Stub_Sent(id, sent, sent.Length);
             return sent;
         }

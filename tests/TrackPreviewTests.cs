@@ -41,7 +41,7 @@ namespace Tests
             Assert.False(page.Controls.OfType<TabControl>().Single().Enabled);
             Assert.False(TestProgram.Button(page, "开始").Enabled);
             Assert.True(preview.Enabled);
-            TestProgram.Pump(() => redLight.Enabled && Card.SentBytes(1) > 0);
+            TestProgram.Pump(() => redLight.Enabled && Card.SentBytes(1) >= 131072);
             Assert.True(FormClassParam.fcDeviceParam.bLaser1RedLight);
 
             redLight.PerformClick();
@@ -52,6 +52,9 @@ namespace Tests
             // Both the start and the end of the preview stop its own card alone.
             Assert.Equal(2, Card.TKPCI_Stub_Stops(1));
             Assert.Equal(0, Card.TKPCI_Stub_Stops(0));
+            // The red light traced the whole path, in steps of at most 0.05 mm.
+            TestProgram.Pump(() => !TestProgram.Field<Thread>(preview, "thRedPre").IsAlive);
+            Assert.True(TestProgram.MaxStep(TestProgram.Positions(Card.Sent(1, 131072))) <= 5);
         }
     }
 }

@@ -47,13 +47,20 @@ namespace Tests
         }
 
         [Fact]
-        public void BrokenFileIsReplacedByAnEmptyConfigRoot()
+        public void BrokenFileReadsEmptyAndStaysUntilWrittenAndInitXmlStartsTheGivenFile()
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             File.WriteAllText(path, "<Config><a>1</a>");
             XMLHelper xml = new XMLHelper(path);
             Assert.Empty(xml.ReadChildNode());
-            Assert.Equal("Config", XDocument.Load(path).Root.Name.LocalName);
+            Assert.Equal("<Config><a>1</a>", File.ReadAllText(path));
+            xml.AddChildNode("b", "2");
+            Assert.Equal(new[] { "2" }, new XMLHelper(path).ReadChildNode());
+
+            string other = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            xml.InitXml(other);
+            Assert.Equal("Config", XDocument.Load(other).Root.Name.LocalName);
+            Assert.Equal(new[] { "2" }, new XMLHelper(path).ReadChildNode());
         }
 
         public struct Sample
