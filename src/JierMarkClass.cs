@@ -577,14 +577,14 @@ namespace 极耳切割
         //镜头参数初始化
         public void OpticParamInit()
         {
-            jmcOpticParam.fAreaSize = (float)jmcLensCalParam.dMarkRange;
-            jmcOpticParam.fOffsetX = (float)jmcLensCalParam.dOffsetX;
-            jmcOpticParam.fOffsetY = (float)jmcLensCalParam.dOffsetY;
-            jmcOpticParam.fGainX = (float)jmcLensCalParam.dPercenX;
-            jmcOpticParam.fGainY = (float)jmcLensCalParam.dPercenY;
-            jmcOpticParam.fRotateAngle = (float)jmcLensCalParam.dRotateAngle;
-            jmcOpticParam.fRotateX = (float)jmcLensCalParam.dRotateX;
-            jmcOpticParam.fRotateY = (float)jmcLensCalParam.dRotateY;
+            jmcOpticParam.fAreaSize = jmcLensCalParam.dMarkRange;
+            jmcOpticParam.fOffsetX = jmcLensCalParam.dOffsetX;
+            jmcOpticParam.fOffsetY = jmcLensCalParam.dOffsetY;
+            jmcOpticParam.fGainX = jmcLensCalParam.dPercenX;
+            jmcOpticParam.fGainY = jmcLensCalParam.dPercenY;
+            jmcOpticParam.fRotateAngle = jmcLensCalParam.dRotateAngle;
+            jmcOpticParam.fRotateX = jmcLensCalParam.dRotateX;
+            jmcOpticParam.fRotateY = jmcLensCalParam.dRotateY;
             // Convert.ToInt32 turns the bool flags into 1 or 0.
             jmcOpticParam.bXInvert = Convert.ToInt32(jmcLensCalParam.bDirectionX);
             jmcOpticParam.bYInvert = Convert.ToInt32(jmcLensCalParam.bDirectionY);
@@ -607,9 +607,9 @@ namespace 极耳切割
         /// </summary>
         public void MarkPenInit()
         {
-            jmcMarkPen.fSpeed = (float)jmcLaserParam.dLaserSpeed;
-            jmcMarkPen.fPower = (float)jmcLaserParam.dLaserPower;
-            jmcMarkPen.fFreq = (float)jmcLaserParam.dLaserFre;
+            jmcMarkPen.fSpeed = jmcLaserParam.dLaserSpeed;
+            jmcMarkPen.fPower = jmcLaserParam.dLaserPower;
+            jmcMarkPen.fFreq = jmcLaserParam.dLaserFre;
             // The (int) casts truncate toward zero, so a pulse width of 12.7 becomes 12.
             jmcMarkPen.usMarkPulseWidth = (int)jmcLaserParam.dLaserPulseWidth;
             jmcMarkPen.sLaserOnDelay = (int)jmcLaserParam.dLaserOnDelay;
@@ -861,11 +861,9 @@ namespace 极耳切割
             List<TKPCI_ObjectList> lists = new List<TKPCI_ObjectList>();
             TKPCI_ObjectList objList;
             objList = new TKPCI_ObjectList();
-            TKPCI_Object[] objs = new TKPCI_Object[10];
             jmcListPointF.Clear();
             byte[] dataArr = new byte[131072];
             int dataLen = 0;
-            int iIsAddDelay = 0;
 
             ELW_OPTIC_SETTING optic = jmcOpticParam;
             ELW_MARK_PEN pen = jmcMarkPen;
@@ -956,7 +954,6 @@ namespace 极耳切割
             jmcCutOverQD.Clear();//至NULL
             byte[] dataArr = new byte[131072];
             int dataLen = 0;
-            int iIsAddDelay = 0;
 
             ELW_OPTIC_SETTING optic = jmcOpticParam;
             ELW_MARK_PEN pen = jmcMarkPen;
@@ -980,7 +977,6 @@ namespace 极耳切割
             float YY = jmcOtherSettingParam.fCutOverR * (1 - (float)Math.Cos(jmcOtherSettingParam.fCutOverAngle * Math.PI / 180));
             float rotateAngle = 270 - jmcOtherSettingParam.fCutOverAngle;
             float OutLDis = jmcOtherSettingParam.fCutOverLDis;
-            JiErSectionParam JESectionParam = new JiErSectionParam(jmcPartSpeed);
             pen.fSpeed = 1800;
             obj.fLineStartPointX = X0;
             obj.fLineStartPointY = XX + Y0;
@@ -1094,7 +1090,6 @@ namespace 极耳切割
             obj = new TKPCI_Object();
             byte[] dataArr = new byte[131072];
             int dataLen = 0;
-            int iIsAddDelay = 0;
 
             ELW_OPTIC_SETTING optic = jmcOpticParam;
             ELW_MARK_PEN pen = jmcMarkPen;
@@ -1206,7 +1201,6 @@ namespace 极耳切割
             markFly.fCurry = 0;
             byte[] dataArr = new byte[131072];
             int dataLen = 0;
-            int iIsAddDelay = 0;
 
             ELW_OPTIC_SETTING optic = jmcOpticParam;
             ELW_MARK_PEN pen = jmcMarkPen;
@@ -1229,7 +1223,6 @@ namespace 极耳切割
             float Bevel = (float)Math.Round(YY / (float)Math.Tan(jmcOtherSettingParam.fCutOutAngle * Math.PI / 180));
             float RouteR1 = jmcOtherSettingParam.fCutOutR * (float)Math.Sin(jmcOtherSettingParam.fCutOutAngle * Math.PI / 180);
             float rotateAngle = 270;
-            JiErSectionParam JESectionParam = new JiErSectionParam(jmcPartSpeed);
             pen.fSpeed = 1650;
             // With fCutOutR 0 no arc is added, and the line starts from X0 at height Y0.
             if (jmcOtherSettingParam.fCutOutR > 0)
@@ -1339,7 +1332,6 @@ namespace 极耳切割
             List<TKPCI_Object> objs = new List<TKPCI_Object>();
             byte[] dataArr = new byte[131072];
             int dataLen = 0;
-            int iIsAddDelay = 0;
 
             ELW_OPTIC_SETTING optic = jmcOpticParam;
             ELW_MARK_PEN pen = jmcMarkPen;
@@ -1425,7 +1417,6 @@ namespace 极耳切割
                         }
                     }
                     float len = jmcJiErSizeParams[i].fJierBottomWidth;
-                    int ibLen = (int)Math.Round(len / 5, MidpointRounding.ToEven);
 
                     // Example: fPipelineSpeedMax 60 gives 60 × 1000 / 60 = 1000.
                     pen.fSpeed = jmcOtherSettingParam.fPipelineSpeedMax * 1000 / 60;
@@ -1473,7 +1464,6 @@ namespace 极耳切割
             List<TKPCI_Object> objs = new List<TKPCI_Object>();
             byte[] dataArr = new byte[131072];
             int dataLen = 0;
-            int iIsAddDelay = 0;
 
             ELW_OPTIC_SETTING optic = jmcOpticParam;
             ELW_MARK_PEN pen = jmcMarkPen;
@@ -1492,7 +1482,6 @@ namespace 极耳切割
 
             //计算各参数，包括各段点的位置，起始点与结束点的坐标，中心点坐标等参数
             jmcListJierObj.Clear();
-            float fMaxWidth = 0;
             // Only the last size parameter is used. An empty jmcJiErSizeParams throws here,
             // because the index is −1.
             jmcListJierObj.Add(FormClassParam.JierSizeDesign(jmcJiErSizeParams[jmcJiErSizeParams.Count - 1], optic.fOffsetX, optic.fOffsetY));
@@ -1544,7 +1533,6 @@ namespace 极耳切割
                         }
                     }
                     float len = jmcJiErSizeParams[i].fJierBottomWidth;
-                    int ibLen = (int)Math.Round(len / 5, MidpointRounding.ToEven);
 
                     pen.fSpeed = jmcOtherSettingParam.fPipelineSpeedMax * 1000 / 60;
                     objList.iWave = JESectionParam.fLLParam.iWave;
@@ -2268,14 +2256,13 @@ namespace 极耳切割
             // fDiameter on y = fY0. For example, r 0.5, fDiameter 3 and fMHDepth 2 give a slot 4
             // wide whose half circle reaches fY0 − 4.
             jmcLocationHole = new JierObject();//初始化各个部分的值
-            float Dia = (float)jmcMarkHoleParam.fDiameter;
-            float r = (float)jmcMarkHoleParam.fArcRadius;
+            float Dia = jmcMarkHoleParam.fDiameter;
+            float r = jmcMarkHoleParam.fArcRadius;
             // The half circle's center sits HL − r = r + fMHDepth below fY0, which is where both
             // straight sides end.
             float HL = r * 2f + jmcMarkHoleParam.fMHDepth;
             float startAngle1 = 90;
             float startAngle2 = 180;
-            float startAngle3 = 270;
             float startAngle4 = 180;
             float rotateAngle1 = 90;
             jmcLocationHole.CircleLeftTopCorner.fCenterPointX = fX0;

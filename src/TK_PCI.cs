@@ -36,18 +36,14 @@ namespace 极耳切割
             {
                 InitArray();
             }
-            int tempaddrIndex = 0;
-            int tempIndex = 0;
-            LaserParam LaserParam = FormClassParam.fcMarkClass[ulCardNumber].jmcLaserParam;
-            ELW_OPTIC_SETTING OpticParam = FormClassParam.fcMarkClass[ulCardNumber].jmcOpticParam;
             TKPCI_Mark_Fly markFly = new TKPCI_Mark_Fly();
             markFly.fCoderCount = 0;
             markFly.fCoderLen = 0;
             // fCoder is dPipelineSpeed / 60 / 100, so 600 gives 0.1.
-            markFly.fCoder = (float)(FormClassParam.fcAdvanceParam.dPipelineSpeed / 60 / 100);
+            markFly.fCoder = FormClassParam.fcAdvanceParam.dPipelineSpeed / 60 / 100;
             // fCodermul is 1 / ratio, with card 0 using ratio 1 and every other card ratio 2. A
             // ratio of 0 gives infinity rather than an exception.
-            markFly.fCodermul = ulCardNumber == 0? (float)(1 / FormClassParam.fcDeviceParam.dCoderRatio1): (float)(1 / FormClassParam.fcDeviceParam.dCoderRatio2);
+            markFly.fCodermul = ulCardNumber == 0? 1 / FormClassParam.fcDeviceParam.dCoderRatio1: 1 / FormClassParam.fcDeviceParam.dCoderRatio2;
             markFly.fCurrx = 0;
             markFly.fCurry = 0;
             TKPCI_SetPower setPowerParam = new TKPCI_SetPower();
@@ -98,12 +94,12 @@ namespace 极耳切割
                             }
                         case 1:
                             {
-                                TKPCI_Line LInes;
-                                LInes.dStartX = objs.fLineStartPointX;
-                                LInes.dStartY = objs.fLineStartPointY;
-                                LInes.dEndX = objs.fLineEndPointX;
-                                LInes.dEndY = objs.fLineEndPointY;
-                                TKPCI_BufferCommand_Line(ulCardNumber, LInes, BufferDatas, ref iAddrIndex, para, objs.Pen);
+                                TKPCI_Line line;
+                                line.dStartX = objs.fLineStartPointX;
+                                line.dStartY = objs.fLineStartPointY;
+                                line.dEndX = objs.fLineEndPointX;
+                                line.dEndY = objs.fLineEndPointY;
+                                TKPCI_BufferCommand_Line(ulCardNumber, line, BufferDatas, ref iAddrIndex, para, objs.Pen);
                                 break;
                             }
                         case 2:
@@ -172,16 +168,12 @@ namespace 极耳切割
             {
                 InitArray();
             }
-            int tempaddrIndex = 0;
-            int tempIndex = 0;
-            LaserParam LaserParam = FormClassParam.fcMarkClass[ulCardNumber].jmcLaserParam;
-            ELW_OPTIC_SETTING OpticParam = FormClassParam.fcMarkClass[ulCardNumber].jmcOpticParam;
             OtherSettingParam OSParam = FormClassParam.fcMarkClass[ulCardNumber].jmcOtherSettingParam;
             TKPCI_Mark_Fly markFly = new TKPCI_Mark_Fly();
             markFly.fCoderCount = 0;
             markFly.fCoderLen = 0;
-            markFly.fCoder = (float)(FormClassParam.fcAdvanceParam.dPipelineSpeed / 60 / 100);
-            markFly.fCodermul = ulCardNumber == 0 ? (float)(1 / FormClassParam.fcDeviceParam.dCoderRatio1) : (float)(1 / FormClassParam.fcDeviceParam.dCoderRatio2);
+            markFly.fCoder = FormClassParam.fcAdvanceParam.dPipelineSpeed / 60 / 100;
+            markFly.fCodermul = ulCardNumber == 0 ? 1 / FormClassParam.fcDeviceParam.dCoderRatio1 : 1 / FormClassParam.fcDeviceParam.dCoderRatio2;
             markFly.fCurrx = 0;
             markFly.fCurry = 0;
             TKPCI_SetPower setPowerParam = new TKPCI_SetPower();
@@ -218,12 +210,12 @@ namespace 极耳切割
                             }
                         case 1:
                             {
-                                TKPCI_Line LInes;
-                                LInes.dStartX = objs.fLineStartPointX;
-                                LInes.dStartY = objs.fLineStartPointY;
-                                LInes.dEndX = objs.fLineEndPointX;
-                                LInes.dEndY = objs.fLineEndPointY;
-                                TKPCI_BufferCommand_Line(ulCardNumber, LInes, BufferDatas, ref iAddrIndex, para, objs.Pen);
+                                TKPCI_Line line;
+                                line.dStartX = objs.fLineStartPointX;
+                                line.dStartY = objs.fLineStartPointY;
+                                line.dEndX = objs.fLineEndPointX;
+                                line.dEndY = objs.fLineEndPointY;
+                                TKPCI_BufferCommand_Line(ulCardNumber, line, BufferDatas, ref iAddrIndex, para, objs.Pen);
                                 break;
                             }
                         case 2:
@@ -369,8 +361,6 @@ namespace 极耳切割
             double r = circle.fR;
             double time = 0;
             double dcd = 0;
-            double dcdx = 0;
-            double dcdy = 0;
             double ti = MarkPen.fSpeed / 100000;
             double angle = circle.fStartAngle;
             // This is the arc length for a sweep in degrees. r 2 and fRotAngle 90 give 2π·2·90/360
@@ -425,8 +415,6 @@ namespace 极耳切割
             double r = circle.fR;
             double time = 0;
             double dcd = 0;
-            double dcdx = 0;
-            double dcdy = 0;
             double ti = MarkPen.fSpeed / 100000;
             double angle = circle.fStartAngle;
             double dist = Math.PI * r * 2 * Math.Abs(circle.fRotAngle) / 360;
@@ -465,22 +453,22 @@ namespace 极耳切割
                 {
                     case 1:
                         {
-                            TKPCI_Line LInes;
-                            LInes.dStartX = obj.fLineStartPointX;
-                            LInes.dStartY = obj.fLineStartPointY;
-                            LInes.dEndX = obj.fLineEndPointX;
-                            LInes.dEndY = obj.fLineEndPointY;
-                            TKPCI_BufferCommand_Line_MarkFly(ulCardNumber, LInes, BufferDatas, ref iAddrIndex, opticPara, obj.Pen, ref markFly);
+                            TKPCI_Line line;
+                            line.dStartX = obj.fLineStartPointX;
+                            line.dStartY = obj.fLineStartPointY;
+                            line.dEndX = obj.fLineEndPointX;
+                            line.dEndY = obj.fLineEndPointY;
+                            TKPCI_BufferCommand_Line_MarkFly(ulCardNumber, line, BufferDatas, ref iAddrIndex, opticPara, obj.Pen, ref markFly);
                             break;
                         }
                     case 2:
                         {
-                            TKPCI_Line LInes;
-                            LInes.dStartX = obj.fLineStartPointX;
-                            LInes.dStartY = obj.fLineStartPointY;
-                            LInes.dEndX = obj.fLineEndPointX;
-                            LInes.dEndY = obj.fLineEndPointY;
-                            TKPCI_BufferCommand_Line(ulCardNumber, LInes, BufferDatas, ref iAddrIndex, opticPara, obj.Pen);
+                            TKPCI_Line line;
+                            line.dStartX = obj.fLineStartPointX;
+                            line.dStartY = obj.fLineStartPointY;
+                            line.dEndX = obj.fLineEndPointX;
+                            line.dEndY = obj.fLineEndPointY;
+                            TKPCI_BufferCommand_Line(ulCardNumber, line, BufferDatas, ref iAddrIndex, opticPara, obj.Pen);
                             break;
                         }
                     case 3:
@@ -520,7 +508,7 @@ namespace 极耳切割
                             // The step travel is reloaded from fPipelineSpeedMax rather than from
                             // dPipelineSpeed used by the static tasks. A value of 600 gives 600 /
                             // 60 / 100 = 0.1 per step.
-                            markFly.fCoder = (float)(FormClassParam.fcMarkClass[ulCardNumber].jmcOtherSettingParam.fPipelineSpeedMax / 60 / 100);
+                            markFly.fCoder = FormClassParam.fcMarkClass[ulCardNumber].jmcOtherSettingParam.fPipelineSpeedMax / 60 / 100;
                             break;
                         }
 
@@ -544,24 +532,24 @@ namespace 极耳切割
                 {
                     case 1:
                         {
-                            TKPCI_Line LInes;
-                            LInes.dStartX = obj.fLineStartPointX;
-                            LInes.dStartY = obj.fLineStartPointY;
-                            LInes.dEndX = obj.fLineEndPointX;
-                            LInes.dEndY = obj.fLineEndPointY;
+                            TKPCI_Line line;
+                            line.dStartX = obj.fLineStartPointX;
+                            line.dStartY = obj.fLineStartPointY;
+                            line.dEndX = obj.fLineEndPointX;
+                            line.dEndY = obj.fLineEndPointY;
                             TKPCI_APSelectPower(objectList.iWave, BufferDatas, ref iAddrIndex);
-                            TKPCI_BufferCommand_Line_MarkFly(ulCardNumber, LInes, BufferDatas, ref iAddrIndex, opticPara, markPen, ref markFly);
+                            TKPCI_BufferCommand_Line_MarkFly(ulCardNumber, line, BufferDatas, ref iAddrIndex, opticPara, markPen, ref markFly);
                             break;
                         }
                     case 2:
                         {
-                            TKPCI_Line LInes;
-                            LInes.dStartX = obj.fLineStartPointX;
-                            LInes.dStartY = obj.fLineStartPointY;
-                            LInes.dEndX = obj.fLineEndPointX;
-                            LInes.dEndY = obj.fLineEndPointY;
+                            TKPCI_Line line;
+                            line.dStartX = obj.fLineStartPointX;
+                            line.dStartY = obj.fLineStartPointY;
+                            line.dEndX = obj.fLineEndPointX;
+                            line.dEndY = obj.fLineEndPointY;
                             TKPCI_APSelectPower(objectList.iWave, BufferDatas, ref iAddrIndex);
-                            TKPCI_BufferCommand_Line(ulCardNumber, LInes, BufferDatas, ref iAddrIndex, opticPara, markPen);
+                            TKPCI_BufferCommand_Line(ulCardNumber, line, BufferDatas, ref iAddrIndex, opticPara, markPen);
                             break;
                         }
                     case 3:
@@ -615,8 +603,8 @@ namespace 极耳切割
             // Byte 3 holds the command code and byte 2 stays zero. Bytes 1 and 0 carry the count
             // high and low, and iAddrIndex then advances by one four-byte command.
             BufferDatas[iAddrIndex + 2] = 0x0;  
-            BufferDatas[iAddrIndex + 1] = Convert.ToByte(((int)val) >> 8);
-            BufferDatas[iAddrIndex + 0] = Convert.ToByte(((int)val) & 0xFF);
+            BufferDatas[iAddrIndex + 1] = Convert.ToByte(val >> 8);
+            BufferDatas[iAddrIndex + 0] = Convert.ToByte(val & 0xFF);
             iAddrIndex += 4;
 
             TKPCI_BuffDatasFull128K(BufferDatas, ref iAddrIndex);
@@ -636,30 +624,30 @@ namespace 极耳切割
             TKPCI_Object[] staticObjs = new TKPCI_Object[10];
             TKPCI_ObjectList staticObj = new TKPCI_ObjectList();
 
-            staticObjs[0].fLineStartPointX = (float)lcParam.dOffsetX;
-            staticObjs[0].fLineStartPointY = (float)lcParam.dOffsetY;
-            staticObjs[0].fLineEndPointX = (float)(lcParam.dOffsetX + osParam.fDiameter);
-            staticObjs[0].fLineEndPointY = (float)(lcParam.dOffsetY - osParam.fMHDepth);
+            staticObjs[0].fLineStartPointX = lcParam.dOffsetX;
+            staticObjs[0].fLineStartPointY = lcParam.dOffsetY;
+            staticObjs[0].fLineEndPointX = lcParam.dOffsetX + osParam.fDiameter;
+            staticObjs[0].fLineEndPointY = lcParam.dOffsetY - osParam.fMHDepth;
             staticObjs[0].Pen.fPower = pen.fPower;
             staticObjs[0].Pen.fFreq = pen.fFreq;
             staticObjs[0].Pen.fSpeed = pen.fSpeed;
             staticObjs[0].iObjectIndex = 0;
             staticObjs[0].iType = 1;
 
-            staticObjs[1].fLineStartPointX = (float)(lcParam.dOffsetX + osParam.fDiameter);
-            staticObjs[1].fLineStartPointY = (float)(lcParam.dOffsetY - osParam.fMHDepth);
-            staticObjs[1].fLineEndPointX = (float)(lcParam.dOffsetX + osParam.fDiameter * 2);
-            staticObjs[1].fLineEndPointY = (float)(lcParam.dOffsetY);
+            staticObjs[1].fLineStartPointX = lcParam.dOffsetX + osParam.fDiameter;
+            staticObjs[1].fLineStartPointY = lcParam.dOffsetY - osParam.fMHDepth;
+            staticObjs[1].fLineEndPointX = lcParam.dOffsetX + osParam.fDiameter * 2;
+            staticObjs[1].fLineEndPointY = lcParam.dOffsetY;
             staticObjs[1].Pen.fPower = pen.fPower;
             staticObjs[1].Pen.fFreq = pen.fFreq;
             staticObjs[1].Pen.fSpeed = pen.fSpeed;
             staticObjs[1].iObjectIndex = 0;
             staticObjs[1].iType = 1;
             //开激光器模拟编码信号
-            staticObjs[2].fLineStartPointX = (float)(osParam.fFrontDis + lcParam.dOffsetX);
-            staticObjs[2].fLineStartPointY = (float)lcParam.dOffsetY;
-            staticObjs[2].fLineEndPointX = (float)lcParam.dOffsetX;
-            staticObjs[2].fLineEndPointY = (float)lcParam.dOffsetY;
+            staticObjs[2].fLineStartPointX = osParam.fFrontDis + lcParam.dOffsetX;
+            staticObjs[2].fLineStartPointY = lcParam.dOffsetY;
+            staticObjs[2].fLineEndPointX = lcParam.dOffsetX;
+            staticObjs[2].fLineEndPointY = lcParam.dOffsetY;
             staticObjs[2].Pen.fPower = pen.fPower;
             staticObjs[2].Pen.fFreq = pen.fFreq;
             staticObjs[2].Pen.fSpeed = pen.fSpeed;
@@ -741,30 +729,30 @@ namespace 极耳切割
             TKPCI_ObjectList staticObj = new TKPCI_ObjectList();
 
             float jcSpeed = iCard == 0 ? FormClassParam.fcAdvanceParam.dLaser1JCSpeed : FormClassParam.fcAdvanceParam.dLaser2JCSpeed;
-            staticObjs[0].fLineStartPointX = (float)lcParam.dOffsetX;
-            staticObjs[0].fLineStartPointY = (float)lcParam.dOffsetY;
-            staticObjs[0].fLineEndPointX = (float)(lcParam.dOffsetX + osParam.fDiameter);
-            staticObjs[0].fLineEndPointY = (float)(lcParam.dOffsetY - osParam.fMHDepth);
+            staticObjs[0].fLineStartPointX = lcParam.dOffsetX;
+            staticObjs[0].fLineStartPointY = lcParam.dOffsetY;
+            staticObjs[0].fLineEndPointX = lcParam.dOffsetX + osParam.fDiameter;
+            staticObjs[0].fLineEndPointY = lcParam.dOffsetY - osParam.fMHDepth;
             staticObjs[0].Pen.fPower = pen.fPower;
             staticObjs[0].Pen.fFreq = pen.fFreq;
             staticObjs[0].Pen.fSpeed = jcSpeed;
             staticObjs[0].iObjectIndex = 0;
             staticObjs[0].iType = 1;
 
-            staticObjs[1].fLineStartPointX = (float)(lcParam.dOffsetX + osParam.fDiameter);
-            staticObjs[1].fLineStartPointY = (float)(lcParam.dOffsetY - osParam.fMHDepth);
-            staticObjs[1].fLineEndPointX = (float)(lcParam.dOffsetX + osParam.fDiameter * 2);
-            staticObjs[1].fLineEndPointY = (float)(lcParam.dOffsetY);
+            staticObjs[1].fLineStartPointX = lcParam.dOffsetX + osParam.fDiameter;
+            staticObjs[1].fLineStartPointY = lcParam.dOffsetY - osParam.fMHDepth;
+            staticObjs[1].fLineEndPointX = lcParam.dOffsetX + osParam.fDiameter * 2;
+            staticObjs[1].fLineEndPointY = lcParam.dOffsetY;
             staticObjs[1].Pen.fPower = pen.fPower;
             staticObjs[1].Pen.fFreq = pen.fFreq;
             staticObjs[1].Pen.fSpeed = jcSpeed;
             staticObjs[1].iObjectIndex = 0;
             staticObjs[1].iType = 1;
             //开激光器模拟编码信号
-            staticObjs[2].fLineStartPointX = (float)(osParam.fFrontDis + lcParam.dOffsetX);
-            staticObjs[2].fLineStartPointY = (float)lcParam.dOffsetY;
-            staticObjs[2].fLineEndPointX = (float)lcParam.dOffsetX;
-            staticObjs[2].fLineEndPointY = (float)lcParam.dOffsetY;
+            staticObjs[2].fLineStartPointX = osParam.fFrontDis + lcParam.dOffsetX;
+            staticObjs[2].fLineStartPointY = lcParam.dOffsetY;
+            staticObjs[2].fLineEndPointX = lcParam.dOffsetX;
+            staticObjs[2].fLineEndPointY = lcParam.dOffsetY;
             staticObjs[2].Pen.fPower = pen.fPower;
             staticObjs[2].Pen.fFreq = pen.fFreq;
             staticObjs[2].Pen.fSpeed = jcSpeed;
@@ -787,7 +775,7 @@ namespace 极耳切割
         public static int TKPCI_BufferCommandTask_MarkStart(int ulCardNumber, ref byte[] BufferDatas, ref int iAddrIndex, List<TKPCI_ObjectList> objectList, ELW_OPTIC_SETTING para, ref TKPCI_Mark_Fly markFly)
         {
             TKPCI_Object objs = objectList[0].obj[0];
-            LadderParam LaderParam = FormClassParam.fcMarkClass[ulCardNumber].jmcLadderParam;
+            LadderParam ladderParam = FormClassParam.fcMarkClass[ulCardNumber].jmcLadderParam;
             OtherSettingParam OSParam = FormClassParam.fcMarkClass[ulCardNumber].jmcOtherSettingParam;
             ELW_MARK_PEN mp = FormClassParam.fcMarkClass[ulCardNumber].jmcMarkPen;
             TKPCI_BufferCommand_SetCmdSignStart(ulCardNumber, BufferDatas, ref iAddrIndex);
@@ -809,29 +797,29 @@ namespace 极耳切割
             // ladder minimum frequency.
             for(int i = 1; i < FormClassParam.fcMarkClass[ulCardNumber].jmcListSetPower.Count + 1; i++)
             {
-                setPowers[i - 1].fFreqMin = LaderParam.fMinFre;
+                setPowers[i - 1].fFreqMin = ladderParam.fMinFre;
                 TKPCI_BufferCommand_SetPower(i, BufferDatas, ref iAddrIndex, setPowers[i - 1], markFly);
             }
 
             //进入
             TKPCI_SetPower setpower = new TKPCI_SetPower();
-            setpower.pipeSpeedMin = LaderParam.fFirstPipeS;
-            setpower.fPowerMin = LaderParam.fFirstPowerM;
+            setpower.pipeSpeedMin = ladderParam.fFirstPipeS;
+            setpower.fPowerMin = ladderParam.fFirstPowerM;
             // Slots 20 to 24 are the five ladder steps, each holding a speed threshold and a power
             // in the × 128 scale. The other fields of setpower keep their defaults until the
             // cut-over slot below.
             TKPCI_BufferCommand_SetPower_Ladder(20, BufferDatas, ref iAddrIndex, setpower, markFly);
-            setpower.pipeSpeedMin = LaderParam.fSecondPipeS;
-            setpower.fPowerMin = LaderParam.fSecondPowerM;
+            setpower.pipeSpeedMin = ladderParam.fSecondPipeS;
+            setpower.fPowerMin = ladderParam.fSecondPowerM;
             TKPCI_BufferCommand_SetPower_Ladder(21, BufferDatas, ref iAddrIndex, setpower, markFly);
-            setpower.pipeSpeedMin = LaderParam.fThirdPipeS;
-            setpower.fPowerMin = LaderParam.fThirdPowerM;
+            setpower.pipeSpeedMin = ladderParam.fThirdPipeS;
+            setpower.fPowerMin = ladderParam.fThirdPowerM;
             TKPCI_BufferCommand_SetPower_Ladder(22, BufferDatas, ref iAddrIndex, setpower, markFly);
-            setpower.pipeSpeedMin = LaderParam.fFourthPipeS;
-            setpower.fPowerMin = LaderParam.fFourthPowerM;
+            setpower.pipeSpeedMin = ladderParam.fFourthPipeS;
+            setpower.fPowerMin = ladderParam.fFourthPowerM;
             TKPCI_BufferCommand_SetPower_Ladder(23, BufferDatas, ref iAddrIndex, setpower, markFly);
-            setpower.pipeSpeedMin = LaderParam.fFifthPipeS;
-            setpower.fPowerMin = LaderParam.fFifthPowerM;
+            setpower.pipeSpeedMin = ladderParam.fFifthPipeS;
+            setpower.fPowerMin = ladderParam.fFifthPowerM;
             TKPCI_BufferCommand_SetPower_Ladder(24, BufferDatas, ref iAddrIndex, setpower, markFly);
             // Slots 14 and 15 hold the fixed cut-over and cut-out settings. They are written after
             // the list, so they replace list items 13 and 14 when the list is that long.
@@ -866,9 +854,7 @@ namespace 极耳切割
             {
                 InitArray();
             }
-            ELW_MARK_PEN mp = FormClassParam.fcMarkClass[ulCardNumber].jmcMarkPen;
             LensCalParam lcParam = FormClassParam.fcMarkClass[ulCardNumber].jmcLensCalParam;
-            OtherSettingParam OSParam = FormClassParam.fcMarkClass[ulCardNumber].jmcOtherSettingParam;
             TKPCI_BufferCommand_GotoScanPos(ulCardNumber, objectList.obj[0].fLineStartPointX, objectList.obj[0].fLineStartPointY, BufferDatas, ref iAddrIndex, para);
             TKPCI_BufferCommand_OutPut(ulCardNumber, 0, 8, 0, BufferDatas, ref iAddrIndex);
 
@@ -899,9 +885,7 @@ namespace 极耳切割
             {
                 InitArray();
             }
-            ELW_MARK_PEN mp = FormClassParam.fcMarkClass[ulCardNumber].jmcMarkPen;
             LensCalParam lcParam = FormClassParam.fcMarkClass[ulCardNumber].jmcLensCalParam;
-            OtherSettingParam OSParam = FormClassParam.fcMarkClass[ulCardNumber].jmcOtherSettingParam;
             TKPCI_BufferCommand_GotoScanPos(ulCardNumber, objectList.obj[0].fLineStartPointX, objectList.obj[0].fLineStartPointY, BufferDatas, ref iAddrIndex, para);
             TKPCI_BufferCommand_OutPut(ulCardNumber, 0, 8, 0, BufferDatas, ref iAddrIndex);
 
@@ -930,10 +914,7 @@ namespace 极耳切割
         /// </summary>
         public static int TKPCI_BufferCommandTask_CutOut_MarkFly(int ulCardNumber, TKPCI_ObjectList objectList, ref byte[] BufferDatas, ref int iAddrIndex, ELW_OPTIC_SETTING para, ref TKPCI_Mark_Fly markFly, ref int iDataIndex)
         {
-            TKPCI_Object[] staticObjs = new TKPCI_Object[10];
             ELW_MARK_PEN mp = FormClassParam.fcMarkClass[ulCardNumber].jmcMarkPen;
-            LadderParam LaderParam = FormClassParam.fcMarkClass[ulCardNumber].jmcLadderParam;
-            OtherSettingParam OSParam = FormClassParam.fcMarkClass[ulCardNumber].jmcOtherSettingParam;
             TKPCI_BufferCommand_SetCmdSignStart(ulCardNumber, BufferDatas, ref iAddrIndex);
             TKPCI_BufferCommand_SetFreq(ulCardNumber, mp.fFreq, BufferDatas, ref iAddrIndex);
             TKPCI_BufferCommand_MarkStart(ulCardNumber, BufferDatas, ref iAddrIndex);
@@ -967,9 +948,6 @@ namespace 极耳切割
         /// </summary>
         public static int TKPCI_BufferCommandTask_FlyMark(int ulCardNumber, List<TKPCI_ObjectList> objectList, ref byte[] BufferDatas, ref int iAddrIndex, ELW_OPTIC_SETTING para, ref TKPCI_Mark_Fly markFly, int iTopIndex,bool bStaticCut = false, bool bJP = false)
         {
-            int counts = 0;
-            int order = 0;
-            bool bJEnd = true;
             if (dataList == null)
             {
                 InitArray();
@@ -977,7 +955,6 @@ namespace 极耳切割
             TKPCI_Object[] staticObjs = new TKPCI_Object[10];
             TKPCI_ObjectList staticObj = new TKPCI_ObjectList();
             ELW_MARK_PEN mp = FormClassParam.fcMarkClass[ulCardNumber].jmcMarkPen;
-            LadderParam LaderParam = FormClassParam.fcMarkClass[ulCardNumber].jmcLadderParam;
             TKPCI_BufferCommand_GotoScanPos(ulCardNumber, para.fOffsetX, para.fOffsetY, BufferDatas, ref iAddrIndex, para);
             TKPCI_BufferCommand_OutPut(ulCardNumber, 0, 8, 0, BufferDatas, ref iAddrIndex);
             for (int jie = 0; jie < FormClassParam.fcMarkClass[ulCardNumber].jmcListJierObj.Count; jie++)
@@ -1008,7 +985,7 @@ namespace 极耳切割
                         // This is a type 6 span of fJierBackLine ending at the offset.
                         // TKPCI_BufferCommand_Object takes only its X span and ends it at the lens
                         // calibration offset.
-                        staticObjs[0].fLineStartPointX = (float)FormClassParam.fcMarkClass[ulCardNumber].jmcJiErSizeParams[jie].fJierBackLine + para.fOffsetX;
+                        staticObjs[0].fLineStartPointX = FormClassParam.fcMarkClass[ulCardNumber].jmcJiErSizeParams[jie].fJierBackLine + para.fOffsetX;
                         staticObjs[0].fLineStartPointY = para.fOffsetY;
                         staticObjs[0].fLineEndPointX = para.fOffsetX;
                         staticObjs[0].fLineEndPointY = para.fOffsetY;
@@ -1042,10 +1019,10 @@ namespace 极耳切割
                         return -1;
                     }
                     staticObjs = new TKPCI_Object[10];
-                    staticObjs[0].fLineStartPointX = (float)FormClassParam.fcMarkClass[ulCardNumber].jmcJiErSizeParams[jie].fJierBackLine + para.fOffsetX;
-                    staticObjs[0].fLineStartPointY = (float)para.fOffsetY;
-                    staticObjs[0].fLineEndPointX = (float)para.fOffsetX;
-                    staticObjs[0].fLineEndPointY = (float)para.fOffsetY;
+                    staticObjs[0].fLineStartPointX = FormClassParam.fcMarkClass[ulCardNumber].jmcJiErSizeParams[jie].fJierBackLine + para.fOffsetX;
+                    staticObjs[0].fLineStartPointY = para.fOffsetY;
+                    staticObjs[0].fLineEndPointX = para.fOffsetX;
+                    staticObjs[0].fLineEndPointY = para.fOffsetY;
                     staticObjs[0].Pen.fPower = mp.fPower;
                     staticObjs[0].Pen.fFreq = mp.fFreq;
                     staticObjs[0].Pen.fSpeed = mp.fSpeed;
@@ -1084,9 +1061,6 @@ namespace 极耳切割
         /// </summary>
         public static int TKPCI_BufferCommandTask_FlyMark1(int ulCardNumber, List<TKPCI_ObjectList> objectList, ref byte[] BufferDatas, ref int iAddrIndex, ELW_OPTIC_SETTING para, ref TKPCI_Mark_Fly markFly, int iTopIndex, bool bStaticCut = false, bool bJP = false)
         {
-            int counts = 0;
-            int order = 0;
-            bool bJEnd = true;
             if (dataList == null)
             {
                 InitArray();
@@ -1094,18 +1068,16 @@ namespace 极耳切割
             TKPCI_Object[] staticObjs = new TKPCI_Object[10];
             TKPCI_ObjectList staticObj = new TKPCI_ObjectList();
             ELW_MARK_PEN mp = FormClassParam.fcMarkClass[ulCardNumber].jmcMarkPen;
-            LaserParam OSParam = FormClassParam.fcMarkClass[ulCardNumber].jmcLaserParam;
             LensCalParam lcParam = FormClassParam.fcMarkClass[ulCardNumber].jmcLensCalParam;
-            MarkHoleParam markHole = FormClassParam.fcMarkClass[ulCardNumber].jmcMarkHoleParam;
             TKPCI_BufferCommand_GotoScanPos(ulCardNumber, lcParam.dOffsetX, lcParam.dOffsetY, BufferDatas, ref iAddrIndex, para);
             // The entry line runs down from offset plus height to the offset, before the 8/0
             // output.
             if (FormClassParam.fcAdvanceParam.bCutOver)
             {
-                staticObjs[0].fLineStartPointX = (float)lcParam.dOffsetX;
-                staticObjs[0].fLineStartPointY = (float)FormClassParam.fcAdvanceParam.dCutOOLineHeight + lcParam.dOffsetY;
-                staticObjs[0].fLineEndPointX = (float)lcParam.dOffsetX;
-                staticObjs[0].fLineEndPointY = (float)lcParam.dOffsetY;
+                staticObjs[0].fLineStartPointX = lcParam.dOffsetX;
+                staticObjs[0].fLineStartPointY = FormClassParam.fcAdvanceParam.dCutOOLineHeight + lcParam.dOffsetY;
+                staticObjs[0].fLineEndPointX = lcParam.dOffsetX;
+                staticObjs[0].fLineEndPointY = lcParam.dOffsetY;
                 staticObjs[0].Pen.fPower = mp.fPower;
                 staticObjs[0].Pen.fFreq = mp.fFreq;
                 staticObjs[0].Pen.fSpeed = mp.fSpeed;
@@ -1140,10 +1112,10 @@ namespace 极耳切割
 
                         //开模拟编码信号然后沿着背面的向右一小段
                         staticObjs = new TKPCI_Object[10];
-                        staticObjs[0].fLineStartPointX = (float)FormClassParam.fcMarkClass[ulCardNumber].jmcJiErSizeParams[jie].fJierBackLine + lcParam.dOffsetX;
-                        staticObjs[0].fLineStartPointY = (float)lcParam.dOffsetY;
-                        staticObjs[0].fLineEndPointX = (float)lcParam.dOffsetX;
-                        staticObjs[0].fLineEndPointY = (float)lcParam.dOffsetY;
+                        staticObjs[0].fLineStartPointX = FormClassParam.fcMarkClass[ulCardNumber].jmcJiErSizeParams[jie].fJierBackLine + lcParam.dOffsetX;
+                        staticObjs[0].fLineStartPointY = lcParam.dOffsetY;
+                        staticObjs[0].fLineEndPointX = lcParam.dOffsetX;
+                        staticObjs[0].fLineEndPointY = lcParam.dOffsetY;
                         staticObjs[0].Pen.fPower = mp.fPower;
                         staticObjs[0].Pen.fFreq = mp.fFreq;
                         staticObjs[0].Pen.fSpeed = mp.fSpeed;
@@ -1167,10 +1139,10 @@ namespace 极耳切割
                     }
                     TKPCI_BufferCommand_OutPut(ulCardNumber, 0, 4, 0, BufferDatas, ref iAddrIndex);
                     staticObjs = new TKPCI_Object[10];
-                    staticObjs[0].fLineStartPointX = (float)FormClassParam.fcMarkClass[ulCardNumber].jmcJiErSizeParams[jie].fJierBackLine + lcParam.dOffsetX;
-                    staticObjs[0].fLineStartPointY = (float)lcParam.dOffsetY;
-                    staticObjs[0].fLineEndPointX = (float)lcParam.dOffsetX;
-                    staticObjs[0].fLineEndPointY = (float)lcParam.dOffsetY;
+                    staticObjs[0].fLineStartPointX = FormClassParam.fcMarkClass[ulCardNumber].jmcJiErSizeParams[jie].fJierBackLine + lcParam.dOffsetX;
+                    staticObjs[0].fLineStartPointY = lcParam.dOffsetY;
+                    staticObjs[0].fLineEndPointX = lcParam.dOffsetX;
+                    staticObjs[0].fLineEndPointY = lcParam.dOffsetY;
                     staticObjs[0].Pen.fPower = mp.fPower;
                     staticObjs[0].Pen.fFreq = mp.fFreq;
                     staticObjs[0].Pen.fSpeed = mp.fSpeed;
@@ -1187,10 +1159,10 @@ namespace 极耳切割
             if (FormClassParam.fcAdvanceParam.bCutOut)
             {
                 staticObjs = new TKPCI_Object[10];
-                staticObjs[0].fLineStartPointX = (float)lcParam.dOffsetX ;
-                staticObjs[0].fLineStartPointY = (float)lcParam.dOffsetY;
-                staticObjs[0].fLineEndPointX = (float)lcParam.dOffsetX;
-                staticObjs[0].fLineEndPointY = (float)FormClassParam.fcAdvanceParam.dCutOOLineHeight + lcParam.dOffsetY;
+                staticObjs[0].fLineStartPointX = lcParam.dOffsetX;
+                staticObjs[0].fLineStartPointY = lcParam.dOffsetY;
+                staticObjs[0].fLineEndPointX = lcParam.dOffsetX;
+                staticObjs[0].fLineEndPointY = FormClassParam.fcAdvanceParam.dCutOOLineHeight + lcParam.dOffsetY;
                 staticObjs[0].Pen.fPower = mp.fPower;
                 staticObjs[0].Pen.fFreq = mp.fFreq;
                 staticObjs[0].Pen.fSpeed = mp.fSpeed;
@@ -1456,14 +1428,14 @@ namespace 极耳切割
         {
             // The slot index is sent as three little-endian bytes. TKPCI_APSelectPower encodes its
             // index the same way.
-            var arrIndex = new byte[] { Convert.ToByte((iPowerIndex) & 0xFF), Convert.ToByte((((int)iPowerIndex) & 0xFF00) >> 8), Convert.ToByte((((int)iPowerIndex) & 0xFF0000) >> 16) };
+            var arrIndex = new byte[] { Convert.ToByte((iPowerIndex) & 0xFF), Convert.ToByte((iPowerIndex & 0xFF00) >> 8), Convert.ToByte((iPowerIndex & 0xFF0000) >> 16) };
             TKPCI_BufferCommand_APSetPower(0, BufferDatas, ref iAddrIndex, arrIndex);
             return 0;
         }
 
         public static int TKPCI_APSelectPower(int iPowerIndex,byte[] BufferDatas, ref int iAddrIndex)
         {
-            var arrIndex = new byte[] { Convert.ToByte((iPowerIndex) & 0xFF), Convert.ToByte((((int)iPowerIndex) & 0xFF00) >> 8), Convert.ToByte((((int)iPowerIndex) & 0xFF0000) >> 16) };
+            var arrIndex = new byte[] { Convert.ToByte((iPowerIndex) & 0xFF), Convert.ToByte((iPowerIndex & 0xFF00) >> 8), Convert.ToByte((iPowerIndex & 0xFF0000) >> 16) };
             TKPCI_BufferCommand_APSelectPower(0, BufferDatas, ref iAddrIndex, arrIndex);
             return 0;
         }
