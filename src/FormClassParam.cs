@@ -89,9 +89,9 @@ namespace 极耳切割
             fcJierObject = new JierObject();
             float fFrontLine = size.fJierFrontLine;
             float fBackLine = size.fJierBackLine;
-            float fJierBottmWid = (float)size.fJierBottomWidth;
-            float fJierTopWid = (float)size.fJierTopWidth;
-            float fJierHeight = (float)size.fJierHeight+ fH;
+            float fJierBottomWid = size.fJierBottomWidth;
+            float fJierTopWid = size.fJierTopWidth;
+            float fJierHeight = size.fJierHeight + fH;
 
             #region---------------旋转角计算 begin--------------
             float dStartArc1 = 270;
@@ -99,73 +99,64 @@ namespace 极耳切割
             float dStartArc3 = 90;
             float dStartArc4 = 270;
 
-            float fCircle3170 = (float)size.fLeftBottomRadius;//左下角半径
-            float fCircle3180 = (float)size.fLeftTopRadius;//左上角半径
-            float fCircle3190 = (float)size.fRightTopRadius;//右上角半径
-            float fCircle3200 = (float)size.fRightBottomRadius;//右下角半径
-            float fTaps = fJierTopWid - fJierBottmWid;
-            float fss23 = (float)Math.Pow(fJierBottmWid - fJierTopWid, 2) + 4 * fJierHeight * (fJierHeight - 2 * fCircle3170);
-            float fs2 = 2 * (fJierHeight - 2 * fCircle3170);
+            float fLeftBottomRadius = size.fLeftBottomRadius;//左下角半径
+            float fLeftTopRadius = size.fLeftTopRadius;//左上角半径
+            float fRightTopRadius = size.fRightTopRadius;//右上角半径
+            float fRightBottomRadius = size.fRightBottomRadius;//右下角半径
+            float fTaps = fJierTopWid - fJierBottomWid;
+            float fDiscriminant = (float)Math.Pow(fJierBottomWid - fJierTopWid, 2) + 4 * fJierHeight * (fJierHeight - 2 * fLeftBottomRadius);
+            float fDenominator = 2 * (fJierHeight - 2 * fLeftBottomRadius);
             // Angle of the side edges in degrees, from tan(θ/2) = (top − bottom + √((bottom −
             // top)² + 4H(H − 2r))) / (2(H − 2r)). Here H already includes fH and r is the
             // bottom-left radius. Example: bottom 20, top 10, height 10, r 0 gives (−10 + √500)/20
             // ≈ 0.618. That makes θ ≈ 63.43°, and tan θ = 2, which is the height over half the
             // width difference. Only the bottom-left radius enters, and this angle drives the
             // left-side terms.
-            float R3250 = (float)(2 * Math.Atan((fTaps + Math.Sqrt(fss23)) / fs2) /Math.PI*180);
-            // Same expression as R3250. The right-side arcs and lines use this value, so both
+            float fLeftAngle = (float)(2 * Math.Atan((fTaps + Math.Sqrt(fDiscriminant)) / fDenominator) /Math.PI*180);
+            // Same expression as fLeftAngle. The right-side arcs and lines use this value, so both
             // sides get the same angle.
-            float ARC3270 = (float)(2 * Math.Atan((fTaps + Math.Sqrt(fss23)) / fs2) /Math.PI * 180);
+            float fRightAngle = (float)(2 * Math.Atan((fTaps + Math.Sqrt(fDiscriminant)) / fDenominator) /Math.PI * 180);
 
-            float fCircle3172 = (float)(fCircle3170 - fCircle3170 * Math.Cos(R3250 * Math.PI / 180));
-            float fCircle3174 = 0;
+            float fLeftBottomRise = (float)(fLeftBottomRadius - fLeftBottomRadius * Math.Cos(fLeftAngle * Math.PI / 180));
+            float fLeftBottomRestHeight = 0;
             // With a zero radius the expression would equal the height anyway. The branch also
             // keeps it at the height when θ is NaN, since 0 × NaN is NaN.
-            if (fCircle3170 != 0)
-            { fCircle3174 = (float)(fJierHeight - fCircle3170 + fCircle3170 * (Math.Cos(R3250 * Math.PI / 180))); }
+            if (fLeftBottomRadius != 0)
+            { fLeftBottomRestHeight = (float)(fJierHeight - fLeftBottomRadius + fLeftBottomRadius * (Math.Cos(fLeftAngle * Math.PI / 180))); }
             else
             {
-                fCircle3174 = fJierHeight;
+                fLeftBottomRestHeight = fJierHeight;
             }
             
-            float fLine3170 = (float)(fCircle3170 * (Math.Tan(R3250 * Math.PI / 360)));
-            float fLine3180 = (float)(fCircle3172 / (Math.Tan(R3250 * Math.PI / 180)));
-            float fLine3190 = (float)(fCircle3174 / (Math.Tan(R3250 * Math.PI / 180)) - fLine3180);
-            float fCircle3182 = (float)(fCircle3180 - fCircle3180 * (Math.Cos(R3250 * Math.PI / 180)));
-            float fCircle3184 = 0;
-            if (fCircle3180 != 0)
-            { fCircle3184 = (float)(fJierHeight - fCircle3180 + fCircle3180 * (Math.Cos(R3250 * Math.PI / 180))); }
+            float fLeftBottomTangent = (float)(fLeftBottomRadius * (Math.Tan(fLeftAngle * Math.PI / 360)));
+            float fLeftBottomRiseRun = (float)(fLeftBottomRise / (Math.Tan(fLeftAngle * Math.PI / 180)));
+            float fLeftBottomEdgeRun = (float)(fLeftBottomRestHeight / (Math.Tan(fLeftAngle * Math.PI / 180)) - fLeftBottomRiseRun);
+            float fLeftTopRise = (float)(fLeftTopRadius - fLeftTopRadius * (Math.Cos(fLeftAngle * Math.PI / 180)));
+            float fLeftTopRestHeight = 0;
+            if (fLeftTopRadius != 0)
+            { fLeftTopRestHeight = (float)(fJierHeight - fLeftTopRadius + fLeftTopRadius * (Math.Cos(fLeftAngle * Math.PI / 180))); }
             else
             {
-                fCircle3184 = fJierHeight;
+                fLeftTopRestHeight = fJierHeight;
             }
-            float fLine3200 = (float)(fCircle3180 * (Math.Tan(R3250 * Math.PI / 360)));
-            float fLine3210 = (float)(fCircle3182 / Math.Tan(R3250 * Math.PI / 180));
-            float fLine3220 = (float)(fCircle3184 / Math.Tan(R3250 * Math.PI / 180) - fLine3180);
-            float fCircle3190_1 = (float)(fCircle3190 - fCircle3190 * (Math.Cos(ARC3270 * Math.PI / 180)));
-            float fCircle3200_1 = 0;
-            if (fCircle3190 != 0)
-            { fCircle3200_1 = (float)(fJierHeight - fCircle3190 + fCircle3190 * (Math.Cos(ARC3270 * Math.PI / 180))); }
+            float fLeftTopTangent = (float)(fLeftTopRadius * (Math.Tan(fLeftAngle * Math.PI / 360)));
+            float fLeftTopRiseRun = (float)(fLeftTopRise / Math.Tan(fLeftAngle * Math.PI / 180));
+            float fLeftTopEdgeRun = (float)(fLeftTopRestHeight / Math.Tan(fLeftAngle * Math.PI / 180) - fLeftBottomRiseRun);
+            float fRightTopRise = (float)(fRightTopRadius - fRightTopRadius * (Math.Cos(fRightAngle * Math.PI / 180)));
+            float fRightTopRestHeight = 0;
+            if (fRightTopRadius != 0)
+            { fRightTopRestHeight = (float)(fJierHeight - fRightTopRadius + fRightTopRadius * (Math.Cos(fRightAngle * Math.PI / 180))); }
             else
             {
-                fCircle3200_1 = fJierHeight;
-            }
-            
-            float fCircle3210 = (float)(fCircle3190 * (Math.Tan(ARC3270 * Math.PI / 360)));
-            float fLine3240_1 = (float)(fCircle3190_1 / (Math.Tan(ARC3270 * Math.PI / 180)));
-            float fLine3250_1 = (float)(fCircle3200_1 / (Math.Tan(ARC3270 * Math.PI / 180)) - fLine3240_1);
-            float fCircle3200_2 = (float)(fCircle3200 - fCircle3200 * (Math.Cos(ARC3270 * Math.PI / 180)));
-            float fCircle3200_3 = 0;
-            if (fCircle3200 != 0)
-            { fCircle3200_3 = (float)(fJierHeight - fCircle3200 + fCircle3200 * (Math.Cos(ARC3270 * Math.PI / 180))); }
-            else
-            {
-                fCircle3200_3 = fJierHeight;
+                fRightTopRestHeight = fJierHeight;
             }
             
-            float fCircle3230 = (float)(fCircle3200 * (Math.Tan(ARC3270 * Math.PI / 360)));
-            float fLine3240_2 = (float)(fCircle3200_2 / (Math.Tan(ARC3270 * Math.PI / 180)));
-            float fLine3250_2 = (float)(fCircle3200_3 / (Math.Tan(ARC3270 * Math.PI / 180)) - fLine3240_2);
+            float fRightTopTangent = (float)(fRightTopRadius * (Math.Tan(fRightAngle * Math.PI / 360)));
+            float fRightTopRiseRun = (float)(fRightTopRise / (Math.Tan(fRightAngle * Math.PI / 180)));
+            float fRightTopEdgeRun = (float)(fRightTopRestHeight / (Math.Tan(fRightAngle * Math.PI / 180)) - fRightTopRiseRun);
+            float fRightBottomRise = (float)(fRightBottomRadius - fRightBottomRadius * (Math.Cos(fRightAngle * Math.PI / 180)));
+            float fRightBottomTangent = (float)(fRightBottomRadius * (Math.Tan(fRightAngle * Math.PI / 360)));
+            float fRightBottomRiseRun = (float)(fRightBottomRise / (Math.Tan(fRightAngle * Math.PI / 180)));
             #endregion---------------旋转角计算 end---------------
 
             #region---------------坐标计算 begin--------------
@@ -180,65 +171,65 @@ namespace 极耳切割
                 fcJierObject.LineStart.dEndY = Y0;
             }
             fcJierObject.CircleLeftBottomCorner.fCenterPointX = X0;
-            fcJierObject.CircleLeftBottomCorner.fCenterPointY = Y0 + fCircle3170;
-            fcJierObject.CircleLeftBottomCorner.fR = fCircle3170;
+            fcJierObject.CircleLeftBottomCorner.fCenterPointY = Y0 + fLeftBottomRadius;
+            fcJierObject.CircleLeftBottomCorner.fR = fLeftBottomRadius;
             // Angles are degrees counter-clockwise with Y pointing up, so 270 is the lowest point
             // of the circle. This arc therefore starts at (X0, Y0), where the lead-in line ends,
             // and turns +θ up to the left edge.
             fcJierObject.CircleLeftBottomCorner.fStartAngle = dStartArc1;
-            fcJierObject.CircleLeftBottomCorner.fRotAngle = R3250;
+            fcJierObject.CircleLeftBottomCorner.fRotAngle = fLeftAngle;
 
-            // fLine3170 + fLine3180 is r·tan(θ/2) + r(1 − cos θ)/tan θ, which reduces to r·sin θ.
+            // fLeftBottomTangent + fLeftBottomRiseRun is r·tan(θ/2) + r(1 − cos θ)/tan θ, which reduces to r·sin θ.
             // So this is the point where the bottom-left arc ends after sweeping θ from 270.
-            fcJierObject.LineLeft.dStartX = X0 + fLine3170 + fLine3180;
-            fcJierObject.LineLeft.dStartY = Y0 + fCircle3172;
+            fcJierObject.LineLeft.dStartX = X0 + fLeftBottomTangent + fLeftBottomRiseRun;
+            fcJierObject.LineLeft.dStartY = Y0 + fLeftBottomRise;
 
-            fcJierObject.LineLeft.dEndX = X0 + fLine3170 + fLine3180 + fLine3220;
+            fcJierObject.LineLeft.dEndX = X0 + fLeftBottomTangent + fLeftBottomRiseRun + fLeftTopEdgeRun;
             // Y0 + H − r(1 − cos θ) with the top-left radius: the point at angle 90 + θ where the
             // top-left arc starts.
-            fcJierObject.LineLeft.dEndY = Y0 + fCircle3184;
+            fcJierObject.LineLeft.dEndY = Y0 + fLeftTopRestHeight;
 
-            fcJierObject.CircleLeftTopCorner.fCenterPointX = X0 + fLine3170 + fLine3200 + fLine3180 + fLine3210 + fLine3220;
-            fcJierObject.CircleLeftTopCorner.fCenterPointY = Y0 + fJierHeight - fCircle3180;
-            fcJierObject.CircleLeftTopCorner.fR = fCircle3180;
+            fcJierObject.CircleLeftTopCorner.fCenterPointX = X0 + fLeftBottomTangent + fLeftTopTangent + fLeftBottomRiseRun + fLeftTopRiseRun + fLeftTopEdgeRun;
+            fcJierObject.CircleLeftTopCorner.fCenterPointY = Y0 + fJierHeight - fLeftTopRadius;
+            fcJierObject.CircleLeftTopCorner.fR = fLeftTopRadius;
             // Starts θ past the top and turns back by θ, ending at the highest point of the
             // circle, where LineTop starts.
-            fcJierObject.CircleLeftTopCorner.fStartAngle = dStartArc2 + R3250;
-            fcJierObject.CircleLeftTopCorner.fRotAngle = -R3250;
+            fcJierObject.CircleLeftTopCorner.fStartAngle = dStartArc2 + fLeftAngle;
+            fcJierObject.CircleLeftTopCorner.fRotAngle = -fLeftAngle;
 
-            fcJierObject.LineTop.dStartX = X0 + fLine3170 + fLine3200 + fLine3180 + fLine3210 + fLine3220;
+            fcJierObject.LineTop.dStartX = X0 + fLeftBottomTangent + fLeftTopTangent + fLeftBottomRiseRun + fLeftTopRiseRun + fLeftTopEdgeRun;
             fcJierObject.LineTop.dStartY = Y0 + fJierHeight;
 
-            fcJierObject.LineTop.dEndX = X0 + fLine3170 + fLine3180 + fLine3210 + fLine3220 + fJierTopWid - fCircle3210;
+            fcJierObject.LineTop.dEndX = X0 + fLeftBottomTangent + fLeftBottomRiseRun + fLeftTopRiseRun + fLeftTopEdgeRun + fJierTopWid - fRightTopTangent;
             fcJierObject.LineTop.dEndY = Y0 + fJierHeight;
 
-            fcJierObject.CircleRightTopCorner.fCenterPointX = X0 + fLine3170 + fLine3180 + fLine3210 + fLine3220 + fJierTopWid - fCircle3210;
-            fcJierObject.CircleRightTopCorner.fCenterPointY = Y0 + fJierHeight - fCircle3190;
-            fcJierObject.CircleRightTopCorner.fR = fCircle3190;
+            fcJierObject.CircleRightTopCorner.fCenterPointX = X0 + fLeftBottomTangent + fLeftBottomRiseRun + fLeftTopRiseRun + fLeftTopEdgeRun + fJierTopWid - fRightTopTangent;
+            fcJierObject.CircleRightTopCorner.fCenterPointY = Y0 + fJierHeight - fRightTopRadius;
+            fcJierObject.CircleRightTopCorner.fR = fRightTopRadius;
             fcJierObject.CircleRightTopCorner.fStartAngle = dStartArc3;
             // Starts at the top of the circle, where LineTop ends, and turns θ clockwise down
             // toward the right edge.
-            fcJierObject.CircleRightTopCorner.fRotAngle = -ARC3270;
+            fcJierObject.CircleRightTopCorner.fRotAngle = -fRightAngle;
 
-            fcJierObject.LineRight.dStartX = X0 + fLine3170 + fLine3180 + fLine3210 + fLine3220 + fJierTopWid + fLine3240_1;
-            fcJierObject.LineRight.dStartY = Y0 + fCircle3200_1;
+            fcJierObject.LineRight.dStartX = X0 + fLeftBottomTangent + fLeftBottomRiseRun + fLeftTopRiseRun + fLeftTopEdgeRun + fJierTopWid + fRightTopRiseRun;
+            fcJierObject.LineRight.dStartY = Y0 + fRightTopRestHeight;
 
-            fcJierObject.LineRight.dEndX = X0 + fLine3170 + fLine3180 + fLine3210 + fLine3190 + fJierTopWid + fLine3240_1 + fLine3250_1;
-            fcJierObject.LineRight.dEndY = Y0 + fCircle3200_2;
+            fcJierObject.LineRight.dEndX = X0 + fLeftBottomTangent + fLeftBottomRiseRun + fLeftTopRiseRun + fLeftBottomEdgeRun + fJierTopWid + fRightTopRiseRun + fRightTopEdgeRun;
+            fcJierObject.LineRight.dEndY = Y0 + fRightBottomRise;
 
-            fcJierObject.CircleRightBottomCorner.fCenterPointX = X0 + fLine3170 + fLine3180 + fLine3210 + fLine3190 + fJierTopWid + fCircle3230 + fLine3240_1 + fLine3240_2 + fLine3250_1;
-            fcJierObject.CircleRightBottomCorner.fCenterPointY = Y0 + fCircle3200;
-            fcJierObject.CircleRightBottomCorner.fR = fCircle3200;
+            fcJierObject.CircleRightBottomCorner.fCenterPointX = X0 + fLeftBottomTangent + fLeftBottomRiseRun + fLeftTopRiseRun + fLeftBottomEdgeRun + fJierTopWid + fRightBottomTangent + fRightTopRiseRun + fRightBottomRiseRun + fRightTopEdgeRun;
+            fcJierObject.CircleRightBottomCorner.fCenterPointY = Y0 + fRightBottomRadius;
+            fcJierObject.CircleRightBottomCorner.fR = fRightBottomRadius;
             // Starts at 270 − θ and turns +θ, ending at the lowest point straight below the center
             // at Y0, where LineEnd starts.
-            fcJierObject.CircleRightBottomCorner.fStartAngle = dStartArc4 - ARC3270;
-            fcJierObject.CircleRightBottomCorner.fRotAngle = ARC3270;
+            fcJierObject.CircleRightBottomCorner.fStartAngle = dStartArc4 - fRightAngle;
+            fcJierObject.CircleRightBottomCorner.fRotAngle = fRightAngle;
 
             // The lead-out is set only for a positive length; otherwise LineEnd keeps what new
             // JierObject() gave it.
             if (fBackLine > 0)
             {
-                fcJierObject.LineEnd.dStartX = X0 + fLine3170 + fLine3180 + fLine3210 + fLine3190 + fJierTopWid + fCircle3230 + fLine3240_1 + fLine3240_2 + fLine3250_1;
+                fcJierObject.LineEnd.dStartX = X0 + fLeftBottomTangent + fLeftBottomRiseRun + fLeftTopRiseRun + fLeftBottomEdgeRun + fJierTopWid + fRightBottomTangent + fRightTopRiseRun + fRightBottomRiseRun + fRightTopEdgeRun;
                 fcJierObject.LineEnd.dStartY = Y0;
 
                 fcJierObject.LineEnd.dEndX = fcJierObject.LineEnd.dStartX + fBackLine;
@@ -259,9 +250,8 @@ namespace 极耳切割
         public static JierObject JierSizeDesign2(JierSizeParams size,float X0, float Y0, float fH)
         {
             fcJierObject = new JierObject();
-            float fJierBottmWid = (float)size.fJierBottomWidth;
-            float fJierTopWid = (float)size.fJierTopWidth;
-            float fJierHeight = (float)size.fJierHeight + fH;
+            float fJierTopWid = size.fJierTopWidth;
+            float fJierHeight = size.fJierHeight + fH;
 
             #region---------------旋转角计算 begin--------------
             float dStartArc1 = 270;
@@ -271,85 +261,85 @@ namespace 极耳切割
             // The angle is taken straight from size.fRotAngle, not derived from the widths. Each
             // side edge starts and ends at one X, so the edges are vertical, and no lead-in or
             // lead-out lines are set.
-            float fRAngle1 = size.fRotAngle;
+            float fRotAngle = size.fRotAngle;
 
-            float fCircle3170 = (float)size.fLeftBottomRadius;//左下角半径
-            float fCircle3180 = (float)size.fLeftTopRadius;//左上角半径
-            float fCircle3190 = (float)size.fRightTopRadius;//右上角半径
-            float fCircle3200 = (float)size.fRightBottomRadius;//右下角半径
+            float fLeftBottomRadius = size.fLeftBottomRadius;//左下角半径
+            float fLeftTopRadius = size.fLeftTopRadius;//左上角半径
+            float fRightTopRadius = size.fRightTopRadius;//右上角半径
+            float fRightBottomRadius = size.fRightBottomRadius;//右下角半径
 
-            float fCircle3210 = 0;
-            float fCircle3220 = 0;
+            float fLeftBottomRise = 0;
+            float fLeftBottomRun = 0;
 
-            fCircle3210 = (float)(fCircle3170 - fCircle3170 * Math.Cos(fRAngle1 * Math.PI / 180));
+            fLeftBottomRise = (float)(fLeftBottomRadius - fLeftBottomRadius * Math.Cos(fRotAngle * Math.PI / 180));
             // Arc offsets for angle a are a rise of r(1 − cos a) and a run of r·sin a. Example: a
             // = 90 and r = 2 give rise 2 and run 2, a quarter circle ending at (X0 + 2, Y0 + 2).
-            fCircle3220 = (float)(fCircle3170 * Math.Sin(fRAngle1 * Math.PI / 180));
+            fLeftBottomRun = (float)(fLeftBottomRadius * Math.Sin(fRotAngle * Math.PI / 180));
 
 
-            float fCircle3180_1 = 0;
-            float fCircle3180_2 = 0;
+            float fLeftTopRise = 0;
+            float fLeftTopRun = 0;
 
-            fCircle3180_1 = (float)(fCircle3180 - fCircle3180 * Math.Cos(fRAngle1 * Math.PI / 180));
-            fCircle3180_2 = (float)(fCircle3180 * Math.Sin(fRAngle1 * Math.PI / 180));
+            fLeftTopRise = (float)(fLeftTopRadius - fLeftTopRadius * Math.Cos(fRotAngle * Math.PI / 180));
+            fLeftTopRun = (float)(fLeftTopRadius * Math.Sin(fRotAngle * Math.PI / 180));
 
-            float fCircle3190_1 = 0;
-            float fCircle3190_2 = 0;
+            float fRightTopRise = 0;
+            float fRightTopRun = 0;
 
-            fCircle3190_1 = (float)(fCircle3190 - fCircle3190 * Math.Cos(fRAngle1 * Math.PI / 180));
-            fCircle3190_2 = (float)(fCircle3190 * Math.Sin(fRAngle1 * Math.PI / 180));
+            fRightTopRise = (float)(fRightTopRadius - fRightTopRadius * Math.Cos(fRotAngle * Math.PI / 180));
+            fRightTopRun = (float)(fRightTopRadius * Math.Sin(fRotAngle * Math.PI / 180));
 
-            float fCircle3200_1 = 0;
-            float fCircle3200_2 = 0;
+            float fRightBottomRise = 0;
+            float fRightBottomRun = 0;
 
-            fCircle3200_1 = (float)(fCircle3200 - fCircle3200 * Math.Cos(fRAngle1 * Math.PI / 180));
-            fCircle3200_2 = (float)(fCircle3200 * Math.Sin(fRAngle1 * Math.PI / 180));
+            fRightBottomRise = (float)(fRightBottomRadius - fRightBottomRadius * Math.Cos(fRotAngle * Math.PI / 180));
+            fRightBottomRun = (float)(fRightBottomRadius * Math.Sin(fRotAngle * Math.PI / 180));
             #endregion---------------旋转角计算 end---------------
 
             #region---------------坐标计算 begin--------------
             fcJierObject.CircleLeftBottomCorner.fCenterPointX = X0;
-            fcJierObject.CircleLeftBottomCorner.fCenterPointY = Y0 + fCircle3170;
-            fcJierObject.CircleLeftBottomCorner.fR = fCircle3170;
+            fcJierObject.CircleLeftBottomCorner.fCenterPointY = Y0 + fLeftBottomRadius;
+            fcJierObject.CircleLeftBottomCorner.fR = fLeftBottomRadius;
             fcJierObject.CircleLeftBottomCorner.fStartAngle = dStartArc1;
-            fcJierObject.CircleLeftBottomCorner.fRotAngle = fRAngle1;
+            fcJierObject.CircleLeftBottomCorner.fRotAngle = fRotAngle;
 
-            fcJierObject.LineLeft.dStartX = X0 + fCircle3220;
-            fcJierObject.LineLeft.dStartY = Y0 + fCircle3210;
+            fcJierObject.LineLeft.dStartX = X0 + fLeftBottomRun;
+            fcJierObject.LineLeft.dStartY = Y0 + fLeftBottomRise;
 
-            fcJierObject.LineLeft.dEndX = X0 + fCircle3220;
-            fcJierObject.LineLeft.dEndY = Y0 + fJierHeight - fCircle3180_1;
+            fcJierObject.LineLeft.dEndX = X0 + fLeftBottomRun;
+            fcJierObject.LineLeft.dEndY = Y0 + fJierHeight - fLeftTopRise;
 
-            fcJierObject.CircleLeftTopCorner.fCenterPointX = X0 + fCircle3220 + fCircle3180_2;
-            fcJierObject.CircleLeftTopCorner.fCenterPointY = Y0 + fJierHeight - fCircle3180;
-            fcJierObject.CircleLeftTopCorner.fR = fCircle3180;
-            fcJierObject.CircleLeftTopCorner.fStartAngle = dStartArc2 + fRAngle1;
-            fcJierObject.CircleLeftTopCorner.fRotAngle = -fRAngle1;
+            fcJierObject.CircleLeftTopCorner.fCenterPointX = X0 + fLeftBottomRun + fLeftTopRun;
+            fcJierObject.CircleLeftTopCorner.fCenterPointY = Y0 + fJierHeight - fLeftTopRadius;
+            fcJierObject.CircleLeftTopCorner.fR = fLeftTopRadius;
+            fcJierObject.CircleLeftTopCorner.fStartAngle = dStartArc2 + fRotAngle;
+            fcJierObject.CircleLeftTopCorner.fRotAngle = -fRotAngle;
 
-            fcJierObject.LineTop.dStartX = X0 + fCircle3220 + fCircle3180_2;
+            fcJierObject.LineTop.dStartX = X0 + fLeftBottomRun + fLeftTopRun;
             fcJierObject.LineTop.dStartY = Y0 + fJierHeight;
 
-            fcJierObject.LineTop.dEndX = X0 + fCircle3220 + fJierTopWid - fCircle3190_2;
+            fcJierObject.LineTop.dEndX = X0 + fLeftBottomRun + fJierTopWid - fRightTopRun;
             fcJierObject.LineTop.dEndY = Y0 + fJierHeight;
 
-            fcJierObject.CircleRightTopCorner.fCenterPointX = X0 + fCircle3220 + fJierTopWid - fCircle3190_2;
-            fcJierObject.CircleRightTopCorner.fCenterPointY = Y0 + fJierHeight - fCircle3190;
-            fcJierObject.CircleRightTopCorner.fR = fCircle3190;
+            fcJierObject.CircleRightTopCorner.fCenterPointX = X0 + fLeftBottomRun + fJierTopWid - fRightTopRun;
+            fcJierObject.CircleRightTopCorner.fCenterPointY = Y0 + fJierHeight - fRightTopRadius;
+            fcJierObject.CircleRightTopCorner.fR = fRightTopRadius;
             fcJierObject.CircleRightTopCorner.fStartAngle = dStartArc3;
-            fcJierObject.CircleRightTopCorner.fRotAngle = -fRAngle1;
+            fcJierObject.CircleRightTopCorner.fRotAngle = -fRotAngle;
 
             // The top width here is the distance between the two vertical edges, counted from X0 +
             // r·sin a.
-            fcJierObject.LineRight.dStartX = X0 + fCircle3220 + fJierTopWid;
-            fcJierObject.LineRight.dStartY = Y0 + fJierHeight - fCircle3190_1;
+            fcJierObject.LineRight.dStartX = X0 + fLeftBottomRun + fJierTopWid;
+            fcJierObject.LineRight.dStartY = Y0 + fJierHeight - fRightTopRise;
 
-            fcJierObject.LineRight.dEndX = X0 + fCircle3220 + fJierTopWid;
-            fcJierObject.LineRight.dEndY = Y0 + fCircle3200_1;
+            fcJierObject.LineRight.dEndX = X0 + fLeftBottomRun + fJierTopWid;
+            fcJierObject.LineRight.dEndY = Y0 + fRightBottomRise;
 
-            fcJierObject.CircleRightBottomCorner.fCenterPointX = X0 + fCircle3220 + fJierTopWid + fCircle3200_2;
-            fcJierObject.CircleRightBottomCorner.fCenterPointY = Y0 + fCircle3200;
-            fcJierObject.CircleRightBottomCorner.fR = fCircle3200;
-            fcJierObject.CircleRightBottomCorner.fStartAngle = dStartArc4 - fRAngle1;
-            fcJierObject.CircleRightBottomCorner.fRotAngle = fRAngle1;
+            fcJierObject.CircleRightBottomCorner.fCenterPointX = X0 + fLeftBottomRun + fJierTopWid + fRightBottomRun;
+            fcJierObject.CircleRightBottomCorner.fCenterPointY = Y0 + fRightBottomRadius;
+            fcJierObject.CircleRightBottomCorner.fR = fRightBottomRadius;
+            fcJierObject.CircleRightBottomCorner.fStartAngle = dStartArc4 - fRotAngle;
+            fcJierObject.CircleRightBottomCorner.fRotAngle = fRotAngle;
             #endregion---------------坐标计算 end---------------   
 
             return fcJierObject;
@@ -361,7 +351,7 @@ namespace 极耳切割
         public static int InitCard()
         {
             #region ---------------PCI板卡初始化 begin-------------------
-            byte[] aa = new byte[8];
+            byte[] CoderDir = new byte[8];
             FormClassParam.fcPCICard[0].iPCICardID = 0;
             FormClassParam.fcPCICard[1].iPCICardID = 1;
             FormClassParam.fcPCICard[2].iPCICardID = 2;
@@ -383,11 +373,11 @@ namespace 极耳切割
                         // InitParams) has to run first for the configured value to apply. Every
                         // card gets the direction of pipeline 1.
                         if (fcDeviceParam.iPipelineDirection1 == 0)
-                        { aa[0] = 2; }
+                        { CoderDir[0] = 2; }
                         else
-                        { aa[0] = 6; }
+                        { CoderDir[0] = 6; }
 
-                        PCI_Mark_DirectInstruction.TKPCI_SetCoderDir(FormClassParam.fcPCICard[i].iPCICardID, aa);
+                        PCI_Mark_DirectInstruction.TKPCI_SetCoderDir(FormClassParam.fcPCICard[i].iPCICardID, CoderDir);
 
                         bool bExt = false;
                         PCI_Mark_DataConversion.TKPCI_32B(FormClassParam.fcPCICard[i].iPCICardID, bExt);
@@ -471,8 +461,8 @@ namespace 极耳切割
             {
                 // GetFields returns public fields only and does not promise declaration order,
                 // while the reader above maps by position.
-                FieldInfo[] s = typeof(AdvanceSettingParam).GetFields();
-                fcXmlObj.CreateChildNodes(s, 0);
+                FieldInfo[] fiArr = typeof(AdvanceSettingParam).GetFields();
+                fcXmlObj.CreateChildNodes(fiArr, 0);
             }
         }
         /// <summary>
@@ -512,8 +502,8 @@ namespace 极耳切割
             }
             if (blWrite)
             {
-                FieldInfo[] s = typeof(DeviceParam).GetFields();
-                fcXmlObj.CreateChildNodes(s, 0);
+                FieldInfo[] fiArr = typeof(DeviceParam).GetFields();
+                fcXmlObj.CreateChildNodes(fiArr, 0);
             }
         }
         /// <summary>
@@ -570,9 +560,9 @@ namespace 极耳切割
             }
             if (blWrite)
             {
-                FieldInfo[] s = typeof(JierSizeParams).GetFields();
+                FieldInfo[] fiArr = typeof(JierSizeParams).GetFields();
                 fcXmlObj.AddChildNode("J1-1");
-                fcXmlObj.CreateChildNodes(s, (XName)"J1-1");
+                fcXmlObj.CreateChildNodes(fiArr, (XName)"J1-1");
                 // "1-1" takes the defaults just written, whatever was read before.
                 fcDicJierObj["1-1"] = new JierSizeParams();
             }

@@ -88,7 +88,7 @@ namespace 极耳切割
                 stateobj.socket = socket;
                 stateobj.point = myobject.point;
                 socket.BeginReceive(stateobj.byts, 0, stateobj.byts.Length, 0,
-                    new AsyncCallback(RecvieveCallback), stateobj);
+                    new AsyncCallback(ReceiveCallback), stateobj);
                 // The retry counter goes back to 0 once a connection is made.
                 m_nReconectNum = 0;
                 bSucceed = true;
@@ -116,7 +116,7 @@ namespace 极耳切割
             
         }
 
-        private void RecvieveCallback(IAsyncResult ar)
+        private void ReceiveCallback(IAsyncResult ar)
         {
             Myobject stateobj = ar.AsyncState as Myobject;
             Socket socket = stateobj.socket;
@@ -133,7 +133,7 @@ namespace 极耳切割
                     // BeginReceive, so listeners must copy the data before returning.
                     RecieveData(stateobj.byts, len);
                     socket.BeginReceive(stateobj.byts, 0, stateobj.byts.Length, 0,
-                        new AsyncCallback(RecvieveCallback), stateobj);
+                        new AsyncCallback(ReceiveCallback), stateobj);
                 }
                 else if (len == 0)
                 {
@@ -196,7 +196,7 @@ namespace 极耳切割
             Socket socket = myobject.socket;
             try
             {
-                int sendLen = socket.EndSend(ar);
+                socket.EndSend(ar);
             }
             catch (Exception ex)
             {

@@ -12,11 +12,11 @@ namespace 极耳切割
         [STAThread]
         static void Main()
         {
-            bool flag;
+            bool bCreatedNew;
             // The mutex is named after the process name, so a second copy with the same executable
-            // name sees it already exists and gets flag false.
-            Mutex _instance = new Mutex(true, System.Diagnostics.Process.GetCurrentProcess().ProcessName, out flag);
-            if (flag == false)
+            // name sees it already exists and gets bCreatedNew false.
+            Mutex _instance = new Mutex(true, System.Diagnostics.Process.GetCurrentProcess().ProcessName, out bCreatedNew);
+            if (bCreatedNew == false)
             {
                 MessageBox.Show("软件已打开或正在初始化，请勿重复运行软件！");
             }

@@ -180,64 +180,64 @@ namespace 极耳切割
         /// <summary>
         /// 依赖反射，增加自定义节点
         /// </summary>
-        public void CreateChildNodes(FieldInfo[] piArr, int num = 0)
+        public void CreateChildNodes(FieldInfo[] fiArr, int num = 0)
         {
             // Only bool, double, int, float and string fields get an entry; other field types are
             // skipped. Each entry is saved on its own, so n fields mean n file writes, and the
             // result of each add is ignored.
-            foreach (var pi in piArr)
+            foreach (var fi in fiArr)
             {
-                if (pi.FieldType == typeof(bool))
+                if (fi.FieldType == typeof(bool))
                 {
-                    AddChildNode(pi.Name, "false");
+                    AddChildNode(fi.Name, "false");
                 }
-                else if (pi.FieldType == typeof(double) || pi.FieldType == typeof(int) || pi.FieldType == typeof(float))
+                else if (fi.FieldType == typeof(double) || fi.FieldType == typeof(int) || fi.FieldType == typeof(float))
                 {
                     // num sets the default for every numeric field, e.g. num = 5 writes "5" for an
                     // int and a double alike. The other overloads always write "0".
-                    AddChildNode(pi.Name, num.ToString());
+                    AddChildNode(fi.Name, num.ToString());
                 }
-                else if (pi.FieldType == typeof(string))
+                else if (fi.FieldType == typeof(string))
                 {
-                    AddChildNode(pi.Name, "str");
-                }
-            }
-        }
-
-        public void CreateChildNodes(FieldInfo[] piArr, System.Xml.Linq.XName firstNode)
-        {
-            foreach (var pi in piArr)
-            {
-                if (pi.FieldType == typeof(bool))
-                {
-                    AddChildNode(pi.Name, "false", firstNode);
-                }
-                else if (pi.FieldType == typeof(double) || pi.FieldType == typeof(int) || pi.FieldType == typeof(float))
-                {
-                    AddChildNode(pi.Name, "0", firstNode);
-                }
-                else if (pi.FieldType == typeof(string))
-                {
-                    AddChildNode(pi.Name, "str", firstNode);
+                    AddChildNode(fi.Name, "str");
                 }
             }
         }
 
-        public void CreateChildNodes(FieldInfo[] piArr, System.Xml.Linq.XName firstNode, System.Xml.Linq.XName secondNode)
+        public void CreateChildNodes(FieldInfo[] fiArr, System.Xml.Linq.XName firstNode)
         {
-            foreach (var pi in piArr)
+            foreach (var fi in fiArr)
             {
-                if (pi.FieldType == typeof(bool))
+                if (fi.FieldType == typeof(bool))
                 {
-                    AddChildNode(pi.Name, "false", firstNode, secondNode);
+                    AddChildNode(fi.Name, "false", firstNode);
                 }
-                else if (pi.FieldType == typeof(double) || pi.FieldType == typeof(int) || pi.FieldType == typeof(float))
+                else if (fi.FieldType == typeof(double) || fi.FieldType == typeof(int) || fi.FieldType == typeof(float))
                 {
-                    AddChildNode(pi.Name, "0", firstNode, secondNode);
+                    AddChildNode(fi.Name, "0", firstNode);
                 }
-                else if (pi.FieldType == typeof(string))
+                else if (fi.FieldType == typeof(string))
                 {
-                    AddChildNode(pi.Name, "str", firstNode, secondNode);
+                    AddChildNode(fi.Name, "str", firstNode);
+                }
+            }
+        }
+
+        public void CreateChildNodes(FieldInfo[] fiArr, System.Xml.Linq.XName firstNode, System.Xml.Linq.XName secondNode)
+        {
+            foreach (var fi in fiArr)
+            {
+                if (fi.FieldType == typeof(bool))
+                {
+                    AddChildNode(fi.Name, "false", firstNode, secondNode);
+                }
+                else if (fi.FieldType == typeof(double) || fi.FieldType == typeof(int) || fi.FieldType == typeof(float))
+                {
+                    AddChildNode(fi.Name, "0", firstNode, secondNode);
+                }
+                else if (fi.FieldType == typeof(string))
+                {
+                    AddChildNode(fi.Name, "str", firstNode, secondNode);
                 }
             }
         }
@@ -321,9 +321,9 @@ namespace 极耳切割
                 System.Xml.Linq.XElement first = cfg.Element(firstNode);
                 System.Xml.Linq.XElement second = first.Element(secondNode);
                 // Descendants searches every depth below second and updates the first match in
-                // document order. No match leaves y null, and the call returns -1.
-                var y = System.Linq.Enumerable.FirstOrDefault<System.Xml.Linq.XElement>(second.Descendants(name));
-                y.Value = value;
+                // document order. No match leaves element null, and the call returns -1.
+                var element = second.Descendants(name).FirstOrDefault();
+                element.Value = value;
                 return 0;
             }
             catch
@@ -336,8 +336,8 @@ namespace 极耳切割
             try
             {
                 System.Xml.Linq.XElement head = cfg.Element(fatherNode);
-                var y = System.Linq.Enumerable.FirstOrDefault<System.Xml.Linq.XElement>(head.Descendants(name));
-                y.Value = value;
+                var element = head.Descendants(name).FirstOrDefault();
+                element.Value = value;
                 return 0;
             }
             catch
@@ -351,8 +351,8 @@ namespace 极耳切割
             {
                 // The search covers the whole tree, so a name used in several sections changes
                 // only the first one found.
-                var y = System.Linq.Enumerable.FirstOrDefault<System.Xml.Linq.XElement>(cfg.Descendants(name));
-                y.Value = value;
+                var element = cfg.Descendants(name).FirstOrDefault();
+                element.Value = value;
                 return 0;
             }
             catch
