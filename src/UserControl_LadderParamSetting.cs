@@ -426,13 +426,12 @@ namespace 极耳切割
 		{
 			iCardNum = iCard;
 			param = FormClassParam.fcMarkClass[iCard].jmcLadderParam;
-			// Delegate.Combine appends, so calling InitParam again attaches each handler once
-			// more.
-			ucTrackBar1.ValueChangeEvent = (EventHandler)Delegate.Combine(ucTrackBar1.ValueChangeEvent, new EventHandler(FirstPowerEvent));
-			ucTrackBar2.ValueChangeEvent = (EventHandler)Delegate.Combine(ucTrackBar2.ValueChangeEvent, new EventHandler(SecondPowerEvent));
-			ucTrackBar3.ValueChangeEvent = (EventHandler)Delegate.Combine(ucTrackBar3.ValueChangeEvent, new EventHandler(ThridPowerEvent));
-			ucTrackBar4.ValueChangeEvent = (EventHandler)Delegate.Combine(ucTrackBar4.ValueChangeEvent, new EventHandler(FourthPowerEvent));
-			ucTrackBar5.ValueChangeEvent = (EventHandler)Delegate.Combine(ucTrackBar5.ValueChangeEvent, new EventHandler(FifthPowerEvent));
+			// += appends, so calling InitParam again attaches each handler once more.
+			ucTrackBar1.ValueChangeEvent += new EventHandler(FirstPowerEvent);
+			ucTrackBar2.ValueChangeEvent += new EventHandler(SecondPowerEvent);
+			ucTrackBar3.ValueChangeEvent += new EventHandler(ThirdPowerEvent);
+			ucTrackBar4.ValueChangeEvent += new EventHandler(FourthPowerEvent);
+			ucTrackBar5.ValueChangeEvent += new EventHandler(FifthPowerEvent);
 			xmlObj = new XMLHelper(FormClassParam.fcMarkClass[iCard].jmcLPPath);
 			UpdateUI();
 		}
@@ -462,7 +461,7 @@ namespace 极耳切割
 		{
 		}
 
-		private void ThridPowerEvent(object sender, EventArgs e)
+		private void ThirdPowerEvent(object sender, EventArgs e)
 		{
 		}
 
@@ -516,18 +515,18 @@ namespace 极耳切割
 				// Keys are picked by field position, so LadderParam must declare its fields in
 				// exactly this write order.
 				FieldInfo[] fields = typeof(LadderParam).GetFields();
-				int num = 0;
-				xmlObj.SetParam(fields[num++].Name, param.fFirstPipeS.ToString());
-				xmlObj.SetParam(fields[num++].Name, param.fFirstPowerM.ToString());
-				xmlObj.SetParam(fields[num++].Name, param.fSecondPipeS.ToString());
-				xmlObj.SetParam(fields[num++].Name, param.fSecondPowerM.ToString());
-				xmlObj.SetParam(fields[num++].Name, param.fThirdPipeS.ToString());
-				xmlObj.SetParam(fields[num++].Name, param.fThirdPowerM.ToString());
-				xmlObj.SetParam(fields[num++].Name, param.fFourthPipeS.ToString());
-				xmlObj.SetParam(fields[num++].Name, param.fFourthPowerM.ToString());
-				xmlObj.SetParam(fields[num++].Name, param.fFifthPipeS.ToString());
-				xmlObj.SetParam(fields[num++].Name, param.fFifthPowerM.ToString());
-				xmlObj.SetParam(fields[num++].Name, param.fMinFre.ToString());
+				int i = 0;
+				xmlObj.SetParam(fields[i++].Name, param.fFirstPipeS.ToString());
+				xmlObj.SetParam(fields[i++].Name, param.fFirstPowerM.ToString());
+				xmlObj.SetParam(fields[i++].Name, param.fSecondPipeS.ToString());
+				xmlObj.SetParam(fields[i++].Name, param.fSecondPowerM.ToString());
+				xmlObj.SetParam(fields[i++].Name, param.fThirdPipeS.ToString());
+				xmlObj.SetParam(fields[i++].Name, param.fThirdPowerM.ToString());
+				xmlObj.SetParam(fields[i++].Name, param.fFourthPipeS.ToString());
+				xmlObj.SetParam(fields[i++].Name, param.fFourthPowerM.ToString());
+				xmlObj.SetParam(fields[i++].Name, param.fFifthPipeS.ToString());
+				xmlObj.SetParam(fields[i++].Name, param.fFifthPowerM.ToString());
+				xmlObj.SetParam(fields[i++].Name, param.fMinFre.ToString());
 				xmlObj.Save();
 				// The card gets the new values only after the file has saved without throwing.
 				FormClassParam.fcMarkClass[iCardNum].jmcLadderParam = param;

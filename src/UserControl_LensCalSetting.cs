@@ -332,7 +332,7 @@ namespace 极耳切割
             // sets iLayoutNumber.
             PCI_Mark_BufferInstruction.TKPCI_BufferCommand_SetDatas(FormClassParam.fcDatas128K, ref iLayoutNumber);
             // 生成振镜数据
-            InitDatas1();
+            InitDatas_Line();
 
             // 终端命令整合缓存区数据
             PCI_Mark_BufferInstruction.TKPCI_BufferCommand_GetDatas();
@@ -419,7 +419,7 @@ namespace 极耳切割
         /// lines clockwise from the bottom-left corner. With 50 × 50 and zero offset the corners
         /// are at ±25.
         /// </summary>
-        void InitDatas()
+        void InitDatas_Rectangle()
         {
             // 定义变量
             TKPCI_ObjectList TK_ObjList = new TKPCI_ObjectList();
@@ -509,7 +509,7 @@ namespace 极耳切割
         /// traced clockwise from the left edge so that each arc starts where the previous line
         /// ends.
         /// </summary>
-        void InitDatas11()
+        void InitDatas_Frame()
         {
             TKPCI_ObjectList objList = new TKPCI_ObjectList();
             List<TKPCI_Object> lstTKObject = new List<TKPCI_Object>();
@@ -697,7 +697,7 @@ namespace 极耳切割
         /// Builds a single horizontal 10 mm line through the optic offset, from offsetX - 5 to
         /// offsetX + 5. The 幅面 controls are not used here.
         /// </summary>
-        void InitDatas1()
+        void InitDatas_Line()
         {
             TKPCI_ObjectList objList = new TKPCI_ObjectList();
             TKPCI_Object[] TK_Object = new TKPCI_Object[10];
@@ -716,8 +716,7 @@ namespace 极耳切割
             optic_Set.bCorrectionHardware = 1;
 
 
-            float MarkRangeX = (float)10;
-            float MarkRangeY = (float)1;
+            float MarkRangeX = 10;
 
             TK_Object[0].fLineStartPointX = -MarkRangeX / 2 + fOffsetX;
             TK_Object[0].fLineStartPointY = fOffsetY;
@@ -760,14 +759,9 @@ namespace 极耳切割
             ELW_MARK_PEN laser_Pen = FormClassParam.fcMarkClass[iCardNum].jmcMarkPen;
 
             // 校正
-            float fOffsetX = optic_Set.fOffsetX;
-            float fOffsetY = optic_Set.fOffsetY;
-
             optic_Set.bCorrectionHardware = 1;
 
 
-            float MarkRangeX = (float)10;
-            float MarkRangeY = (float)1;
 
             TK_Object[0].fCenterPointX1 = FormClassParam.fcJierObject.CircleLeftBottomCorner.fCenterPointX;
             TK_Object[0].fCenterPointY1 = FormClassParam.fcJierObject.CircleLeftBottomCorner.fCenterPointY;
@@ -806,8 +800,8 @@ namespace 极耳切割
             thMark = new Thread(new ParameterizedThreadStart(MarkLens));
             thMark.IsBackground = true;
             // The boxed value must be an int, since MarkLens unboxes it with (int). Mode 0 selects
-            // the rounded frame from InitDatas11.
-            thMark.Start((int)0);
+            // the rounded frame from InitDatas_Frame.
+            thMark.Start(0);
         }
 
         /// <summary>
@@ -816,7 +810,7 @@ namespace 极耳切割
         /// </summary>
         void MarkLens(object mode)
         {
-            // 0 selects InitDatas11, 1 selects InitDatas2, and any other value selects InitDatas3.
+            // 0 selects InitDatas_Frame, 1 selects InitDatas_JiEr, and any other value selects InitDatas_StaticCut.
             int iMode = (int)mode;
 
             // 震镜位置
@@ -837,15 +831,15 @@ namespace 极耳切割
             // 生成振镜数据
             if (iMode == 0)
             {
-                InitDatas11();
+                InitDatas_Frame();
             }
             else if(iMode==1)
             {
-                InitDatas2();
+                InitDatas_JiEr();
             }
             else
             {
-                InitDatas3();
+                InitDatas_StaticCut();
             }
 
             // 计算输出路径及文件名
@@ -941,15 +935,15 @@ namespace 极耳切割
             }
             thMark = new Thread(new ParameterizedThreadStart(MarkLens));
             thMark.IsBackground = true;
-            // Mode 2 selects InitDatas3, the cut path built from jmcListPointF.
-            thMark.Start((int)2);
+            // Mode 2 selects InitDatas_StaticCut, the cut path built from jmcListPointF.
+            thMark.Start(2);
         }
 
         /// <summary>
         /// Rebuilds the tab geometry list of mark class 0 from its size parameters, then marks the
         /// outline of the first entry.
         /// </summary>
-        void InitDatas2()
+        void InitDatas_JiEr()
         {
             TKPCI_ObjectList objList = new TKPCI_ObjectList();
             TKPCI_Object[] TK_Object = new TKPCI_Object[10];
@@ -1088,7 +1082,7 @@ namespace 极耳切割
         /// current tabs, whose points are turned into line objects and sent through the CutOut
         /// buffer task with iWave set to 1.
         /// </summary>
-        void InitDatas3()
+        void InitDatas_StaticCut()
         {
             TKPCI_ObjectList objList = new TKPCI_ObjectList();
             byte[] datas128M = new byte[131072];

@@ -173,39 +173,39 @@ namespace 极耳切割
                 // Each key is taken by position: the SetParam calls below must follow the
                 // declaration order of OtherSettingParam's public fields. Adding, removing or
                 // reordering a field there shifts every key after it.
-                FieldInfo[] fId = typeof(OtherSettingParam).GetFields();
-                int csIndex = 0;
-                osXml.SetParam(fId[csIndex++].Name, osParam.fDiameter.ToString());         //直径
-                osXml.SetParam(fId[csIndex++].Name, osParam.fCoderPulse.ToString());        //编码器
-                osXml.SetParam(fId[csIndex++].Name, osParam.fCoderMul.ToString());          //比
-                osXml.SetParam(fId[csIndex++].Name, osParam.fJPTheoryLen.ToString());       //理论
-                osXml.SetParam(fId[csIndex++].Name, osParam.fJPRealityLen.ToString());     //实际
+                FieldInfo[] fields = typeof(OtherSettingParam).GetFields();
+                int i = 0;
+                osXml.SetParam(fields[i++].Name, osParam.fDiameter.ToString());         //直径
+                osXml.SetParam(fields[i++].Name, osParam.fCoderPulse.ToString());        //编码器
+                osXml.SetParam(fields[i++].Name, osParam.fCoderMul.ToString());          //比
+                osXml.SetParam(fields[i++].Name, osParam.fJPTheoryLen.ToString());       //理论
+                osXml.SetParam(fields[i++].Name, osParam.fJPRealityLen.ToString());     //实际
 
                 //设备参数
-                osXml.SetParam(fId[csIndex++].Name, osParam.iPipelineDirection.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fPipelineSpeedMax.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fPipelineSpeedMin.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fJiErCutSpeed.ToString());      //极耳速度
-                osXml.SetParam(fId[csIndex++].Name, osParam.fBaseCutSpeed.ToString());         //基材速度
+                osXml.SetParam(fields[i++].Name, osParam.iPipelineDirection.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fPipelineSpeedMax.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fPipelineSpeedMin.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fJiErCutSpeed.ToString());      //极耳速度
+                osXml.SetParam(fields[i++].Name, osParam.fBaseCutSpeed.ToString());         //基材速度
 
                 //切入线切出线
-                osXml.SetParam(fId[csIndex++].Name, osParam.bCutOverEnable.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fCutOverLH.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fCutOverR.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fCutOverLDis.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fCutOverAngle.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fCutOverPower.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fCutOverFre.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.bCutOverEnable.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fCutOverLH.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fCutOverR.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fCutOverLDis.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fCutOverAngle.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fCutOverPower.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fCutOverFre.ToString());
 
-                osXml.SetParam(fId[csIndex++].Name, osParam.bCutOutEnable.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fCutOutLH.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fCutOutR.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fCutOutLDis.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fCutOutAngle.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fCutOutPower.ToString());
-                osXml.SetParam(fId[csIndex++].Name, osParam.fCutOutFre.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.bCutOutEnable.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fCutOutLH.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fCutOutR.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fCutOutLDis.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fCutOutAngle.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fCutOutPower.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.fCutOutFre.ToString());
 
-                osXml.SetParam(fId[csIndex++].Name, osParam.iPulseWidthIndex.ToString());
+                osXml.SetParam(fields[i++].Name, osParam.iPulseWidthIndex.ToString());
 
                 // A file that cannot be written is reported like a wrong entry, and the card keeps
                 // its settings.
@@ -274,7 +274,7 @@ namespace 极耳切割
         {
             // The ratio is pulses × 4 divided by the roller circumference, in pps/mm. With the
             // defaults, 40000 × 4 / (50 × π) = 160000 / 157.0796 = 1018.5916.
-            tbx_CoderRatio.Text = (numUD_CoderPulse.Value * 4 / (numUD_Diameter.Value * 3.14159265358979m)).ToString("f4");
+            tbx_CoderRatio.Text = (numUD_CoderPulse.Value * 4 / (numUD_Diameter.Value * (decimal)Math.PI)).ToString("f4");
         }
 
         private void cbx_LaserType_SelectedIndexChanged(object sender, EventArgs e)

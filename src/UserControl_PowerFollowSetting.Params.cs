@@ -230,15 +230,15 @@ namespace 极耳切割
         {
             Bitmap bitmap = new Bitmap(picBox_DrawJiEr.Width, picBox_DrawJiEr.Height);
             Graphics g = Graphics.FromImage(bitmap);
-            SolidBrush solidredBignew = new SolidBrush(Color.White);
+            SolidBrush solidWhite = new SolidBrush(Color.White);
             SolidBrush solidred = new SolidBrush(Color.Red);
-            SolidBrush solidorchid = new SolidBrush(Color.DodgerBlue);
-            SolidBrush solidsteelBlue = new SolidBrush(Color.Black);
-            SolidBrush solidPeru = new SolidBrush(Color.DarkOrange);
-            SolidBrush solidDarkOrange = new SolidBrush(Color.Fuchsia);
+            SolidBrush solidDodgerBlue = new SolidBrush(Color.DodgerBlue);
+            SolidBrush solidBlack = new SolidBrush(Color.Black);
+            SolidBrush solidDarkOrange = new SolidBrush(Color.DarkOrange);
+            SolidBrush solidFuchsia = new SolidBrush(Color.Fuchsia);
             Rectangle DisplayArea;
             DisplayArea = picBox_DrawJiEr.DisplayRectangle;
-            g.FillRectangle(solidredBignew, DisplayArea);
+            g.FillRectangle(solidWhite, DisplayArea);
 
             Pen penRed = new Pen(Color.Red, 4);
             Pen penBlue = new Pen(Color.DodgerBlue, 4);
@@ -281,12 +281,12 @@ namespace 极耳切割
             // 35, C 200 and B 20 pixels long.
             PointF ePoint_D = new PointF(X + DrawSize_E + DrawSize_H, Y - DrawSize_H - DrawSize_AB - 20);
             g.DrawLine(penBlue, sPoint_D, ePoint_D);
-            g.DrawString("D", new Font("宋体", 15, FontStyle.Bold, GraphicsUnit.Point, 0, true), solidorchid, new PointF(ePoint_D.X - 20, ePoint_D.Y + 15));
+            g.DrawString("D", new Font("宋体", 15, FontStyle.Bold, GraphicsUnit.Point, 0, true), solidDodgerBlue, new PointF(ePoint_D.X - 20, ePoint_D.Y + 15));
 
             PointF sPoint_C = new PointF(X + DrawSize_E + DrawSize_H, Y - DrawSize_H - DrawSize_AB - 20);
             PointF ePoint_C = new PointF(X + DrawSize_E + DrawSize_H, Y - DrawSize_H - DrawSize_AB - DrawSize_BC * 2 + 20);
             g.DrawLine(penOrange, sPoint_C, ePoint_C);
-            g.DrawString("C", new Font("宋体", 15, FontStyle.Bold, GraphicsUnit.Point, 0, true), solidPeru, new PointF(ePoint_C.X - 20, ePoint_C.Y + 30));
+            g.DrawString("C", new Font("宋体", 15, FontStyle.Bold, GraphicsUnit.Point, 0, true), solidDarkOrange, new PointF(ePoint_C.X - 20, ePoint_C.Y + 30));
 
             PointF sPoint_B = new PointF(X + DrawSize_E + DrawSize_H, Y - DrawSize_H - DrawSize_AB - DrawSize_BC * 2 + 20);
             PointF ePoint_B = new PointF(X + DrawSize_E + DrawSize_H, Y - DrawSize_H - DrawSize_AB - DrawSize_BC * 2);
@@ -299,12 +299,12 @@ namespace 极耳切割
             // The centre is (drawBX+H, drawBY). From 180 to 270 degrees the arc runs from the top
             // of B to the left end of A.
             g.DrawArc(penFuchsia, drawBX, drawBY - DrawSize_H, DrawBz * 2, DrawBz * 2, ArcBStart, ArcBEnd);
-            g.DrawString("B", new Font("宋体", 15, FontStyle.Bold, GraphicsUnit.Point, 0, true), solidDarkOrange, new PointF(ePoint_B.X - 17, ePoint_B.Y - 25));
+            g.DrawString("B", new Font("宋体", 15, FontStyle.Bold, GraphicsUnit.Point, 0, true), solidFuchsia, new PointF(ePoint_B.X - 17, ePoint_B.Y - 25));
 
             PointF sPoint_A = new PointF(X + DrawSize_E + DrawSize_H * 2, Y - DrawSize_H * 2 - DrawSize_AB - DrawSize_BC * 2);
             PointF ePoint_A = new PointF(X + DrawSize_E + DrawSize_H * 2 + DrawSize_A, Y - DrawSize_H * 2 - DrawSize_AB - DrawSize_BC * 2);
             g.DrawLine(penBlack, sPoint_A, ePoint_A);
-            g.DrawString("A", new Font("宋体", 15, FontStyle.Bold, GraphicsUnit.Point, 0, true), solidsteelBlue, new PointF(sPoint_A.X + (ePoint_A.X - sPoint_A.X) / 2 - 8, ePoint_A.Y - 22));
+            g.DrawString("A", new Font("宋体", 15, FontStyle.Bold, GraphicsUnit.Point, 0, true), solidBlack, new PointF(sPoint_A.X + (ePoint_A.X - sPoint_A.X) / 2 - 8, ePoint_A.Y - 22));
 
             float drawAX = X + DrawSize_E + DrawSize_H * 2 + DrawSize_A;
             float drawAY = Y - DrawSize_H * 2 - DrawSize_AB - DrawSize_BC * 2;
@@ -323,18 +323,18 @@ namespace 极耳切割
             PointF sPoint_BS = new PointF(X + DrawSize_E + DrawSize_H * 3 + DrawSize_A, Y - DrawSize_H - DrawSize_AB - DrawSize_BC * 2);
             PointF ePoint_BS = new PointF(X + DrawSize_E + DrawSize_H * 3 + DrawSize_A, Y - DrawSize_H - DrawSize_AB - DrawSize_BC * 2 + 20);
             g.DrawLine(penFuchsia, sPoint_BS, ePoint_BS);
-            g.DrawString("B'", new Font("宋体", 15, FontStyle.Bold, GraphicsUnit.Point, 0, true), solidDarkOrange, new PointF(sPoint_BS.X, sPoint_BS.Y - 25));
+            g.DrawString("B'", new Font("宋体", 15, FontStyle.Bold, GraphicsUnit.Point, 0, true), solidFuchsia, new PointF(sPoint_BS.X, sPoint_BS.Y - 25));
 
             PointF sPoint_CS = new PointF(X + DrawSize_E + DrawSize_H * 3 + DrawSize_A, Y - DrawSize_H - DrawSize_AB - DrawSize_BC * 2 + 20);
             PointF ePoint_CS = new PointF(X + DrawSize_E + DrawSize_H * 3 + DrawSize_A, Y - DrawSize_H - DrawSize_AB - 20);
             g.DrawLine(penOrange, sPoint_CS, ePoint_CS);
-            g.DrawString("C'", new Font("宋体", 15, FontStyle.Bold, GraphicsUnit.Point, 0, true), solidPeru, new PointF(sPoint_CS.X + 3, sPoint_CS.Y + 30));
+            g.DrawString("C'", new Font("宋体", 15, FontStyle.Bold, GraphicsUnit.Point, 0, true), solidDarkOrange, new PointF(sPoint_CS.X + 3, sPoint_CS.Y + 30));
 
 
             PointF sPoint_DS = new PointF(X + DrawSize_E + DrawSize_H * 3 + DrawSize_A, Y - DrawSize_H - DrawSize_AB - 20);
             PointF ePoint_DS = new PointF(X + DrawSize_E + DrawSize_H * 3 + DrawSize_A, Y - DrawSize_H);
             g.DrawLine(penBlue, sPoint_DS, ePoint_DS);
-            g.DrawString("D'", new Font("宋体", 15, FontStyle.Bold, GraphicsUnit.Point, 0, true), solidorchid, new PointF(sPoint_DS.X + 3, sPoint_DS.Y + 15));
+            g.DrawString("D'", new Font("宋体", 15, FontStyle.Bold, GraphicsUnit.Point, 0, true), solidDodgerBlue, new PointF(sPoint_DS.X + 3, sPoint_DS.Y + 15));
 
             float drawDX = X + DrawSize_E + DrawSize_H * 2 + DrawSize_A;
             float drawDY = Y - DrawSize_H;
@@ -368,50 +368,50 @@ namespace 极耳切割
                 // finish.
                 btn_Confirm.Enabled = false;
                 pfParam.bTJCutEnable = chbx_TJCutEnable.Checked;
-                pfParam.fTJOverlap = (float)(float)(numUD_TJOverlap.Value);
-                pfParam.fTJEnergy = (float)(float)(numUD_TJEnergy.Value);
-                pfParam.fTJSpeedM = (float)(float)(numUD_TJSpeedM.Value);
-                pfParam.fLJHeight = (float)(float)numUD_LJH.Value;
-                pfParam.fLJOverlap = (float)(float)(numUD_LJOverlap.Value);
-                pfParam.fLJEnergy = (float)(float)(numUD_LJEnergy.Value);
-                pfParam.fLJSpeedM = (float)(float)(numUD_LJSpeedM.Value);
+                pfParam.fTJOverlap = (float)(numUD_TJOverlap.Value);
+                pfParam.fTJEnergy = (float)(numUD_TJEnergy.Value);
+                pfParam.fTJSpeedM = (float)(numUD_TJSpeedM.Value);
+                pfParam.fLJHeight = (float)numUD_LJH.Value;
+                pfParam.fLJOverlap = (float)(numUD_LJOverlap.Value);
+                pfParam.fLJEnergy = (float)(numUD_LJEnergy.Value);
+                pfParam.fLJSpeedM = (float)(numUD_LJSpeedM.Value);
 
                 pfParam.bRJEnable = chbx_RJDefaultEn.Checked;
-                pfParam.fRJHeight = (float)(float)numUD_RJH.Value;
-                pfParam.fRJOverlap = (float)(float)(numUD_RJOverlap.Value);
-                pfParam.fRJEnergy = (float)(float)(numUD_RJEnergy.Value);
-                pfParam.fRJSpeedM = (float)(float)(numUD_RJSpeedM.Value);
-                pfParam.fLSHeight = (float)(float)numUD_LSH.Value;
-                pfParam.fLSOverlap = (float)(float)(numUD_LSOverlap.Value);
-                pfParam.fLSEnergy = (float)(float)(numUD_LSEnergy.Value);
-                pfParam.fLSSpeedM = (float)(float)(numUD_LSSpeedM.Value);
+                pfParam.fRJHeight = (float)numUD_RJH.Value;
+                pfParam.fRJOverlap = (float)(numUD_RJOverlap.Value);
+                pfParam.fRJEnergy = (float)(numUD_RJEnergy.Value);
+                pfParam.fRJSpeedM = (float)(numUD_RJSpeedM.Value);
+                pfParam.fLSHeight = (float)numUD_LSH.Value;
+                pfParam.fLSOverlap = (float)(numUD_LSOverlap.Value);
+                pfParam.fLSEnergy = (float)(numUD_LSEnergy.Value);
+                pfParam.fLSSpeedM = (float)(numUD_LSSpeedM.Value);
 
                 pfParam.bRSEnable = chbx_RSDefaultEn.Checked;
-                pfParam.fRSHeight = (float)(float)numUD_RSH.Value;
-                pfParam.fRSOverlap = (float)(float)(numUD_RSOverlap.Value);
-                pfParam.fRSEnergy = (float)(float)(numUD_RSEnergy.Value);
-                pfParam.fRSSpeedM = (float)(float)(numUD_RSSpeedM.Value);
-                pfParam.fLBHeight = (float)(float)numUD_LBH.Value;
-                pfParam.fLBOverlap = (float)(float)(numUD_LBOverlap.Value);
-                pfParam.fLBEnergy = (float)(float)(numUD_LBEnergy.Value);
-                pfParam.fLBSpeedM = (float)(float)(numUD_LBSpeedM.Value);
+                pfParam.fRSHeight = (float)numUD_RSH.Value;
+                pfParam.fRSOverlap = (float)(numUD_RSOverlap.Value);
+                pfParam.fRSEnergy = (float)(numUD_RSEnergy.Value);
+                pfParam.fRSSpeedM = (float)(numUD_RSSpeedM.Value);
+                pfParam.fLBHeight = (float)numUD_LBH.Value;
+                pfParam.fLBOverlap = (float)(numUD_LBOverlap.Value);
+                pfParam.fLBEnergy = (float)(numUD_LBEnergy.Value);
+                pfParam.fLBSpeedM = (float)(numUD_LBSpeedM.Value);
 
                 pfParam.bRBEnable = chbx_RBDefaultEn.Checked;
-                pfParam.fRBHeight = (float)(float)numUD_RBH.Value;
-                pfParam.fRBOverlap = (float)(float)(numUD_RBOverlap.Value);
-                pfParam.fRBEnergy = (float)(float)(numUD_RBEnergy.Value);
-                pfParam.fRBSpeedM = (float)(float)(numUD_RBSpeedM.Value);
-                pfParam.fLLOverlap = (float)(float)(numUD_LLOverlap.Value);
-                pfParam.fLLEnergy = (float)(float)(numUD_LLEnergy.Value);
-                pfParam.fLLSpeedM = (float)(float)(numUD_LLSpeedM.Value);
+                pfParam.fRBHeight = (float)numUD_RBH.Value;
+                pfParam.fRBOverlap = (float)(numUD_RBOverlap.Value);
+                pfParam.fRBEnergy = (float)(numUD_RBEnergy.Value);
+                pfParam.fRBSpeedM = (float)(numUD_RBSpeedM.Value);
+                pfParam.fLLOverlap = (float)(numUD_LLOverlap.Value);
+                pfParam.fLLEnergy = (float)(numUD_LLEnergy.Value);
+                pfParam.fLLSpeedM = (float)(numUD_LLSpeedM.Value);
 
                 pfParam.bRLEnable = chbx_RLDefaultEn.Checked;
-                pfParam.fRLOverlap = (float)(float)(numUD_RLOverlap.Value);
-                pfParam.fRLEnergy = (float)(float)(numUD_RLEnergy.Value);
-                pfParam.fRLSpeedM = (float)(float)(numUD_RLSpeedM.Value);
-                pfParam.fMHOverlap = (float)(float)(numUD_MHOverlap.Value);
-                pfParam.fMHEnergy = (float)(float)(numUD_MHEnergy.Value);
-                pfParam.fMHSpeedM = (float)(float)(numUD_MHSpeedM.Value);
+                pfParam.fRLOverlap = (float)(numUD_RLOverlap.Value);
+                pfParam.fRLEnergy = (float)(numUD_RLEnergy.Value);
+                pfParam.fRLSpeedM = (float)(numUD_RLSpeedM.Value);
+                pfParam.fMHOverlap = (float)(numUD_MHOverlap.Value);
+                pfParam.fMHEnergy = (float)(numUD_MHEnergy.Value);
+                pfParam.fMHSpeedM = (float)(numUD_MHSpeedM.Value);
                 // psParam and listCutParam are not recomputed here. SetPower receives the list as
                 // last built by UpdateUI or the ParamShow methods.
                 WriteXML(pfXml);
@@ -636,11 +636,11 @@ namespace 极耳切割
             {
                 // Below fCenterFre the watts are scaled by fFre/fCenterFre. Example: fFre 50,
                 // centre 100 and fPower 80 give 50/100*80*250/100 = 100 W. The int cast truncates.
-                label_TJPower.Text = "P:" + (int)(param.fFre / ltParam.fCenterFre * param.fPower * 250 / 100) + "W" + "(" + param.fPower.ToString("f0") + "%" + ")";
+                label_TJPower.Text = "P:" + (int)(param.fFre / ltParam.fCenterFre * param.fPower * iLaserPower / 100) + "W" + "(" + param.fPower.ToString("f0") + "%" + ")";
             }
             else
             {
-                label_TJPower.Text = "P:" + (int)(param.fPower * 250 / 100) + "W" + "(" + param.fPower.ToString("f0") + "%" + ")";
+                label_TJPower.Text = "P:" + (int)(param.fPower * iLaserPower / 100) + "W" + "(" + param.fPower.ToString("f0") + "%" + ")";
             }
             label_TJSpeed.Text = "V:" + param.fSpeed.ToString() + "mm/s";
             // Index 0 belongs to TJ because UpdateUI adds TJ first. This throws if InitParam has

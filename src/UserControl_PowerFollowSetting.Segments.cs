@@ -33,10 +33,10 @@ namespace 极耳切割
             // truncates. Example: fFre 50, centre 100 and fPower 80 give 50/100*80*250/100 = 100
             // W, shown as "P:100W(80%)". At fFre 120 the same power gives 80*2.5 = 200 W.
             if ( param.fFre < ltParam.fCenterFre )
-                label_LJPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * 250f / 100f)).ToString()
+                label_LJPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * iLaserPower / 100f)).ToString()
                      + "W(" + param.fPower.ToString("f0") + "%)";
             else
-                label_LJPower.Text = "P:" + ((int)(param.fPower * 250f / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
+                label_LJPower.Text = "P:" + ((int)(param.fPower * iLaserPower / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
             label_LJSpeed.Text = "V:" + param.fSpeed.ToString() + "mm/s";
             // LJ may use the tab height left over after LB, rounded to 0.1 mm, e.g. 12.0 - 4.3 =
             // 7.7. LB's limit is worked out the same way from LJ, so changing either height
@@ -60,10 +60,10 @@ namespace 极耳切割
             label_LSSpeedMLimit.Text = "S:" + param.fSpeedMMax.ToString() + "M";
             label_LSFre.Text = "F:" + param.fFre.ToString("f0") + "kHZ";
             if ( param.fFre < ltParam.fCenterFre )
-                label_LSPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * 250f / 100f)).ToString()
+                label_LSPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * iLaserPower / 100f)).ToString()
                      + "W(" + param.fPower.ToString("f0") + "%)";
             else
-                label_LSPower.Text = "P:" + ((int)(param.fPower * 250f / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
+                label_LSPower.Text = "P:" + ((int)(param.fPower * iLaserPower / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
             label_LSSpeed.Text = "V:" + param.fSpeed.ToString() + "mm/s";
             listCutParam[2] = param;
         }
@@ -80,10 +80,10 @@ namespace 极耳切割
             label_LBSpeedMLimit.Text = "S:" + param.fSpeedMMax.ToString() + "M";
             label_LBFre.Text = "F:" + param.fFre.ToString("f0") + "kHZ";
             if ( param.fFre < ltParam.fCenterFre )
-                label_LBPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * 250f / 100f)).ToString()
+                label_LBPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * iLaserPower / 100f)).ToString()
                      + "W(" + param.fPower.ToString("f0") + "%)";
             else
-                label_LBPower.Text = "P:" + ((int)(param.fPower * 250f / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
+                label_LBPower.Text = "P:" + ((int)(param.fPower * iLaserPower / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
             label_LBSpeed.Text = "V:" + param.fSpeed.ToString() + "mm/s";
             // This mirrors LJ: LB gets the tab height left after LJ, e.g. 12.0 - 7.7 = 4.3.
             cpLB.fHeight = (float)Math.Round(fHLimit - pfParam.fLJHeight, 1);
@@ -102,10 +102,10 @@ namespace 极耳切割
             label_LLSpeedMLimit.Text = "S:" + param.fSpeedMMax.ToString() + "M";
             label_LLFre.Text = "F:" + param.fFre.ToString("f0") + "kHZ";
             if ( param.fFre < ltParam.fCenterFre )
-                label_LLPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * 250f / 100f)).ToString()
+                label_LLPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * iLaserPower / 100f)).ToString()
                     + "W(" + param.fPower.ToString("f0") + "%)";
             else
-                label_LLPower.Text = "P:" + ((int)(param.fPower * 250f / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
+                label_LLPower.Text = "P:" + ((int)(param.fPower * iLaserPower / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
             // The LL speed is shown with no decimals, unlike the other segments. This affects only
             // the label, not the stored speed.
             label_LLSpeed.Text = "V:" + param.fSpeed.ToString("f0") + "mm/s";
@@ -123,10 +123,10 @@ namespace 极耳切割
             label_MHSpeedMLimit.Text = "S:" + param.fSpeedMMax.ToString() + "M";
             label_MHFre.Text = "F:" + param.fFre.ToString("f0") + "kHZ";
             if ( param.fFre < ltParam.fCenterFre )
-                label_MHPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * 250f / 100f)).ToString()
+                label_MHPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * iLaserPower / 100f)).ToString()
                     + "W(" + param.fPower.ToString("f0") + "%)";
             else
-                label_MHPower.Text = "P:" + ((int)(param.fPower * 250f / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
+                label_MHPower.Text = "P:" + ((int)(param.fPower * iLaserPower / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
             label_MHSpeed.Text = "V:" + param.fSpeed.ToString() + "mm/s";
             listCutParam[5] = param;
         }
@@ -143,10 +143,10 @@ namespace 极耳切割
             label_RJSpeedMLimit.Text = "S:" + param.fSpeedMMax.ToString() + "M";
             label_RJFre.Text = "F:" + param.fFre.ToString("f0") + "kHZ";
             if (param.fFre < ltParam.fCenterFre)
-                label_RJPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * 250f / 100f)).ToString()
+                label_RJPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * iLaserPower / 100f)).ToString()
                      + "W(" + param.fPower.ToString("f0") + "%)";
             else
-                label_RJPower.Text = "P:" + ((int)(param.fPower * 250f / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
+                label_RJPower.Text = "P:" + ((int)(param.fPower * iLaserPower / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
 			label_RJSpeed.Text = "V:" + param.fSpeed.ToString() + "mm/s";
 			// RJ gets the tab height left after RB. numUD_RJH_ValueChanged caps its input against
 			// this value.
@@ -166,10 +166,10 @@ namespace 极耳切割
             label_RSSpeedMLimit.Text = "S:" + param.fSpeedMMax.ToString() + "M";
             label_RSFre.Text = "F:" + param.fFre.ToString("f0") + "kHZ";
             if (param.fFre < ltParam.fCenterFre)
-                label_RSPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * 250f / 100f)).ToString()
+                label_RSPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * iLaserPower / 100f)).ToString()
                      + "W(" + param.fPower.ToString("f0") + "%)";
             else
-                label_RSPower.Text = "P:" + ((int)(param.fPower * 250f / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
+                label_RSPower.Text = "P:" + ((int)(param.fPower * iLaserPower / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
             label_RSSpeed.Text = "V:" + param.fSpeed.ToString() + "mm/s";
             listCutParam[7] = param;
         }
@@ -186,10 +186,10 @@ namespace 极耳切割
             label_RBSpeedMLimit.Text = "S:" + param.fSpeedMMax.ToString() + "M";
             label_RBFre.Text = "F:" + param.fFre.ToString("f0") + "kHZ";
             if ( param.fFre < ltParam.fCenterFre )
-                label_RBPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * 250f / 100f)).ToString()
+                label_RBPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * iLaserPower / 100f)).ToString()
                      + "W(" + param.fPower.ToString("f0") + "%)";
             else
-                label_RBPower.Text = "P:" + ((int)(param.fPower * 250f / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
+                label_RBPower.Text = "P:" + ((int)(param.fPower * iLaserPower / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
             label_RBSpeed.Text = "V:" + param.fSpeed.ToString() + "mm/s";
             // RB gets the tab height left after RJ. numUD_RJH_ValueChanged sets the same value
             // just before calling this method.
@@ -209,10 +209,10 @@ namespace 极耳切割
             label_RLSpeedMLimit.Text = "S:" + param.fSpeedMMax.ToString() + "M";
             label_RLFre.Text = "F:" + param.fFre.ToString("f0") + "kHZ";
             if ( param.fFre < ltParam.fCenterFre )
-                label_RLPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * 250f / 100f)).ToString()
+                label_RLPower.Text = "P:" + ((int)(param.fFre / ltParam.fCenterFre * param.fPower * iLaserPower / 100f)).ToString()
                     + "W(" + param.fPower.ToString("f0") + "%)";
             else
-                label_RLPower.Text = "P:" + ((int)(param.fPower * 250f / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
+                label_RLPower.Text = "P:" + ((int)(param.fPower * iLaserPower / 100f)).ToString() + "W(" + param.fPower.ToString("f0") + "%)";
             label_RLSpeed.Text = "V:" + param.fSpeed.ToString() + "mm/s";
             listCutParam[9] = param;
         }
