@@ -83,7 +83,7 @@ namespace 极耳切割
                 DataGridViewCellStyle dgvCellStyle = new DataGridViewCellStyle();
                 dgvCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 DGView.RowsDefaultCellStyle = dgvCellStyle;
-                DGView.Font = new Font("宋体", 11.0F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)), true);
+                DGView.Font = new Font("宋体", 11.0F, FontStyle.Regular, GraphicsUnit.Point, 0, true);
 
                 //获取极片参数
                 jpXml = new XMLHelper(FormClassParam.fcMarkClass[iCardNum].jmcJPPath);
@@ -252,7 +252,6 @@ namespace 极耳切割
                         DataGridViewRow row = DGView.Rows[i];
                         for (int j = 0; j < row.Cells.Count; j++)
                         {
-                            string strValue = row.Cells[j].Value.ToString();
                             jpSheet.Range[i + 2, j + 1].Value = row.Cells[j].Value.ToString();
                         }
                     }
@@ -476,7 +475,7 @@ namespace 极耳切割
                 Pen penBlack = new Pen(Color.Black, (float)3.0);
                 Pen penOrange = new Pen(Color.Orange, (float)2.0);
                 Pen penCyan = new Pen(Color.Cyan, (float)2.0);
-                Pen penGray = new Pen(Color.Black, (float)1.0);
+                Pen penThinBlack = new Pen(Color.Black, (float)1.0);
 
                 //比例为3：1即图上3mm=实际1mm
                 float fWidthValue = picBox_JiErSize.Width / 2 - jsParam.fJierBottomWidth * (float)1.5;
@@ -502,9 +501,9 @@ namespace 极耳切割
                 }
 
                 //左边线
-                PointF lineLefStart = new PointF((float)jierObject.LineLeft.dStartX * 3 + fWidthValue, -(float)jierObject.LineLeft.dStartY * 3 + fHeightValue);
-                PointF lineLefEnd = new PointF((float)jierObject.LineLeft.dEndX * 3 + fWidthValue, -(float)jierObject.LineLeft.dEndY * 3 + fHeightValue);
-                graphics.DrawLine(penBlack, lineLefStart, lineLefEnd);
+                PointF lineLeftStart = new PointF(jierObject.LineLeft.dStartX * 3 + fWidthValue, -jierObject.LineLeft.dStartY * 3 + fHeightValue);
+                PointF lineLeftEnd = new PointF(jierObject.LineLeft.dEndX * 3 + fWidthValue, -jierObject.LineLeft.dEndY * 3 + fHeightValue);
+                graphics.DrawLine(penBlack, lineLeftStart, lineLeftEnd);
 
                 //左上圆角
                 if (jierObject.CircleLeftTopCorner.fR > 0)
@@ -518,8 +517,8 @@ namespace 极耳切割
                 }
 
                 //上边线
-                PointF lineTopStart = new PointF((float)jierObject.LineTop.dStartX * 3 + fWidthValue, -(float)jierObject.LineTop.dStartY * 3 + fHeightValue);
-                PointF lineTopEnd = new PointF((float)jierObject.LineTop.dEndX * 3 + fWidthValue, -(float)jierObject.LineTop.dEndY * 3 + fHeightValue);
+                PointF lineTopStart = new PointF(jierObject.LineTop.dStartX * 3 + fWidthValue, -jierObject.LineTop.dStartY * 3 + fHeightValue);
+                PointF lineTopEnd = new PointF(jierObject.LineTop.dEndX * 3 + fWidthValue, -jierObject.LineTop.dEndY * 3 + fHeightValue);
                 graphics.DrawLine(penBlack, lineTopStart, lineTopEnd);
 
                 //右上圆角
@@ -534,8 +533,8 @@ namespace 极耳切割
                 }
 
                 //右边线
-                PointF lineRightStart = new PointF((float)jierObject.LineRight.dStartX * 3 + fWidthValue, -(float)jierObject.LineRight.dStartY * 3 + fHeightValue);
-                PointF lineRightEnd = new PointF((float)jierObject.LineRight.dEndX * 3 + fWidthValue, -(float)jierObject.LineRight.dEndY * 3 + fHeightValue);
+                PointF lineRightStart = new PointF(jierObject.LineRight.dStartX * 3 + fWidthValue, -jierObject.LineRight.dStartY * 3 + fHeightValue);
+                PointF lineRightEnd = new PointF(jierObject.LineRight.dEndX * 3 + fWidthValue, -jierObject.LineRight.dEndY * 3 + fHeightValue);
                 graphics.DrawLine(penBlack, lineRightStart, lineRightEnd);
 
                 //右下圆角
@@ -550,18 +549,18 @@ namespace 极耳切割
                 }
 
                 //高度标识线
-                graphics.DrawLine(penGray, new PointF((float)(lineLefStart.X - 40), (float)lineTopStart.Y), new PointF((float)(lineLefStart.X - 30), (float)lineTopStart.Y));
-                graphics.DrawLine(penGray, new PointF((float)(lineLefStart.X - 40), (float)(lineTopStart.Y + jsParam.fJierHeight * 3)), new PointF((float)(lineLefStart.X - 30), (float)(lineTopStart.Y + jsParam.fJierHeight * 3)));
-                graphics.DrawLine(penGray, new PointF((float)(lineLefStart.X - 35), (float)lineTopStart.Y), new PointF((float)(lineLefStart.X - 35), (float)(lineTopStart.Y + jsParam.fJierHeight * 3)));
-                graphics.DrawString("H", new Font("宋体", 11.0F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)), true), sbBlackLine, new PointF((float)(lineLefStart.X - 50), lineTopStart.Y + jsParam.fJierHeight * 3 / 2 - 5));
+                graphics.DrawLine(penThinBlack, new PointF((float)(lineLeftStart.X - 40), (float)lineTopStart.Y), new PointF((float)(lineLeftStart.X - 30), (float)lineTopStart.Y));
+                graphics.DrawLine(penThinBlack, new PointF((float)(lineLeftStart.X - 40), (float)(lineTopStart.Y + jsParam.fJierHeight * 3)), new PointF((float)(lineLeftStart.X - 30), (float)(lineTopStart.Y + jsParam.fJierHeight * 3)));
+                graphics.DrawLine(penThinBlack, new PointF((float)(lineLeftStart.X - 35), (float)lineTopStart.Y), new PointF((float)(lineLeftStart.X - 35), (float)(lineTopStart.Y + jsParam.fJierHeight * 3)));
+                graphics.DrawString("H", new Font("宋体", 11.0F, FontStyle.Bold, GraphicsUnit.Point, 0, true), sbBlackLine, new PointF((float)(lineLeftStart.X - 50), lineTopStart.Y + jsParam.fJierHeight * 3 / 2 - 5));
 
                 //宽度标识线
                 float fTopWidthLeftPoint = lineTopStart.X - jierObject.CircleLeftTopCorner.fR * (float)Math.Tan(Math.Abs(jierObject.CircleLeftTopCorner.fRotAngle) * Math.PI / 360) * 3;
                 float fTopWidthRightPoint = lineTopEnd.X + jierObject.CircleRightTopCorner.fR * (float)Math.Tan(Math.Abs(jierObject.CircleRightTopCorner.fRotAngle) * Math.PI / 360) * 3;
-                graphics.DrawLine(penGray, new PointF(fTopWidthLeftPoint, lineTopStart.Y - 10), new PointF(fTopWidthLeftPoint, lineTopStart.Y - 20));
-                graphics.DrawLine(penGray, new PointF(fTopWidthRightPoint, lineTopEnd.Y - 10), new PointF(fTopWidthRightPoint, lineTopEnd.Y - 20));
-                graphics.DrawLine(penGray, new PointF(fTopWidthLeftPoint, lineTopStart.Y - 15), new PointF(fTopWidthRightPoint, lineTopEnd.Y - 15));
-                graphics.DrawString("N", new Font("宋体", 11.0F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)), true), sbBlackLine, new PointF((float)(fTopWidthLeftPoint + jsParam.fJierTopWidth * 3 / 2 - 8), (float)(lineTopStart.Y - 30)));
+                graphics.DrawLine(penThinBlack, new PointF(fTopWidthLeftPoint, lineTopStart.Y - 10), new PointF(fTopWidthLeftPoint, lineTopStart.Y - 20));
+                graphics.DrawLine(penThinBlack, new PointF(fTopWidthRightPoint, lineTopEnd.Y - 10), new PointF(fTopWidthRightPoint, lineTopEnd.Y - 20));
+                graphics.DrawLine(penThinBlack, new PointF(fTopWidthLeftPoint, lineTopStart.Y - 15), new PointF(fTopWidthRightPoint, lineTopEnd.Y - 15));
+                graphics.DrawString("N", new Font("宋体", 11.0F, FontStyle.Bold, GraphicsUnit.Point, 0, true), sbBlackLine, new PointF((float)(fTopWidthLeftPoint + jsParam.fJierTopWidth * 3 / 2 - 8), (float)(lineTopStart.Y - 30)));
 
                 picBox_JiErSize.SizeMode = PictureBoxSizeMode.Normal;
                 picBox_JiErSize.Image = map;

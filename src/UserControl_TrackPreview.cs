@@ -353,9 +353,7 @@ namespace 极耳切割
                 float tempHeight = picBox_Preview.Height / 2;
                 Bitmap bitMap = new Bitmap(picBox_Preview.Width, picBox_Preview.Height);
                 Graphics g = Graphics.FromImage(bitMap);
-                SolidBrush redBrush = new SolidBrush(Color.White);
                 SolidBrush blackBrush = new SolidBrush(Color.Black);
-                Rectangle cRect = picBox_Preview.DisplayRectangle;
                 Pen pen = new Pen(Color.Red, 2);
                 Pen xFullline = new Pen(Color.Blue, 2);
                 Pen narrowLine = new Pen(Color.Black, 1);
@@ -397,7 +395,6 @@ namespace 极耳切割
                     );
 
                 //调整至对应坐标系缩放坐标
-                float fxWidth = (MaxX - MinX) / 2;
                 // Half of MaxY, not of the height, so the range from 0 to MaxY is centred on the
                 // horizontal axis. For example, MaxY 20 shifts by 50 px, so y = 20 lands 50 px
                 // above centre and y = 0 lands 50 px below it.
@@ -640,9 +637,6 @@ namespace 极耳切割
             {
                 btn_Down.Enabled = btn_Up.Enabled = btn_Left.Enabled = btn_Right.Enabled = !bStart;
             }));
-            //激光指定下发到卡的数据保存位置
-            string result = "";
-            result = FormClassParam.fcMarkClass[iCardNum].jmcSchemePath + @"\RedPreview.dat";
             // The shared buffer is created on demand and released by ClearArray once streaming
             // ends.
             if (FormClassParam.fcDatas128K == null)
@@ -701,7 +695,7 @@ namespace 极耳切割
             do
             {
                 PCI_Mark_BufferInstruction.TKPCI_GetCardState(iCardNum, ref state);
-                if ((state & (ulong)1) == 0) ////0：打标卡接收数据完毕，空闲  1：打标卡忙
+                if ((state & 1) == 0) ////0：打标卡接收数据完毕，空闲  1：打标卡忙
                 {
                     tempData = queuePre.Dequeue();
                     PCI_Mark_DirectInstruction.TKPCI_SendBufferDatasToCard(iCardNum, tempData);
@@ -723,9 +717,9 @@ namespace 极耳切割
             TKPCI_ObjectList objectList = new TKPCI_ObjectList();
             byte[] data = new byte[131072];
             int DataCounts = 0;
-            ELW_OPTIC_SETTING tempOpicObj = FormClassParam.fcMarkClass[iCardNum].jmcOpticParam;//光学参数
+            ELW_OPTIC_SETTING tempOpticObj = FormClassParam.fcMarkClass[iCardNum].jmcOpticParam;//光学参数
             ELW_MARK_PEN tempMarkPen = FormClassParam.fcMarkClass[iCardNum].jmcMarkPen;//标记参数
-            tempOpicObj.bCorrectionHardware = 1;
+            tempOpticObj.bCorrectionHardware = 1;
             PointF[] tempPoints = FormClassParam.fcMarkClass[iCardNum].jmcListPointF.ToArray();
             //设置打标文件
             List<TKPCI_Object> objList = new List<TKPCI_Object>();
@@ -752,7 +746,7 @@ namespace 极耳切割
             {
                 data[i] = 0;
             }
-            TK_PCI.TKPCI_BufferCommandTask(iCardNum, objectList, ref data, ref DataCounts, tempOpicObj); //把一个文件压缩写入到数据缓存区；
+            TK_PCI.TKPCI_BufferCommandTask(iCardNum, objectList, ref data, ref DataCounts, tempOpticObj); //把一个文件压缩写入到数据缓存区；
         }
         #endregion
 
