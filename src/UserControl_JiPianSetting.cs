@@ -122,10 +122,8 @@ namespace 极耳切割
             try
             {
                 jpSheet = (iCardNum == 0) ? helper.sheet1 : helper.sheet2;
-                // The grid's table, with edits, generated and reversed rows not yet saved to the
-                // sheet; its edits are ended and deleted rows dropped, so rows match the grid's.
+                // The grid's table: edits, generated and reversed rows not yet saved to the sheet.
                 dtSource = (DataTable)DGView.DataSource;
-                dtSource.AcceptChanges();
                 JierSizeParams jsParam = new JierSizeParams();
                 jsParams = new List<JierSizeParams>();
                 FormClassParam.fcMarkClass[iCardNum].jmcJiErSizeParams.Clear();
@@ -367,7 +365,7 @@ namespace 极耳切割
                 // deleted.
                 if (DGView.Rows.Count > 0 && !DGView.Rows[iRowIndex].IsNewRow)
                 {
-                    DGView.Rows.RemoveAt(iRowIndex);
+                    dtSource.Rows.RemoveAt(iRowIndex);
                     //重排极耳编号
                     for (int i = 0; i < DGView.Rows.Count; i++)
                     {
@@ -422,6 +420,8 @@ namespace 极耳切割
         {
             try
             {
+                // The grid's row still in edit is ended first, as ImportRow takes only ended values.
+                BindingContext[dtSource].EndCurrentEdit();
                 DataTable dt = dtSource.Clone();
                 // Row 0 is the template and is changed in place, so each generated row grows from
                 // the previous one. With bottom width 10, growth 0.5 and column 2 at 20, row 2
@@ -737,6 +737,8 @@ namespace 极耳切割
         {
             try
             {
+                // The grid's row still in edit is ended first, as ImportRow takes only ended values.
+                BindingContext[dtSource].EndCurrentEdit();
                 DataTable dt = dtSource.Clone();
                 for (int i = 0; i < dtSource.Rows.Count; i++)
                 {

@@ -26,16 +26,22 @@ namespace Tests
             Assert.Equal(new[] { "30", "31", "32", "33", "34" }, column(5));
             Assert.NotNull(TestProgram.Field<PictureBox>(page, "picBox_JiErSize").Image);
 
+            // Edits as the grid makes them: a click on the cell, typing, then a move to another row.
+            Action<int, int, string> edit = (cell, row, text) =>
+            {
+                grid.CurrentCell = grid.Rows[row].Cells[cell];
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(cell, row) });
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = text;
+                grid.CurrentCell = grid.Rows[row + 1].Cells[cell];
+            };
             // A new bottom width recomputes the gap and the side angle: atan(2 × 20 / (32 − 20 − 1 − 1)).
-            grid.Rows[0].Cells[5].Value = "32";
-            page.GetType().GetMethod("DGView_CellEndEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(page, new object[] { grid, new DataGridViewCellEventArgs(5, 0) });
+            edit(5, 0, "32");
             Assert.Equal("28", grid.Rows[0].Cells[2].Value.ToString());
             Assert.Equal("75.96", grid.Rows[0].Cells[6].Value.ToString());
             // The angle back to the top width takes the bottom radii off too: 32 − 1 − 1 − 40 / tan.
-            grid.Rows[0].Cells[6].Value = "75.96";
-            page.GetType().GetMethod("DGView_CellEndEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(page, new object[] { grid, new DataGridViewCellEventArgs(6, 0) });
+            edit(6, 0, "75.96");
             Assert.Equal("20.00", grid.Rows[0].Cells[4].Value.ToString());
 
             // Three tabs grown by 1 mm each from the edited first tab, reversed, then the first
@@ -47,10 +53,9 @@ namespace Tests
             Assert.Equal(new[] { "60", "61", "62" }, column(1));
             TestProgram.Field<Button>(page, "btn_Reverse").PerformClick();
             Assert.Equal(new[] { "34", "33", "32" }, column(5));
-            // Mono's bound grid takes away its last row whichever row is removed, so only the count
-            // and the renumbering are checked.
             TestProgram.Field<Button>(page, "btn_DeleteSelected").PerformClick();
             Assert.Equal(new[] { "1", "2" }, column(0));
+            Assert.Equal(new[] { "33", "32" }, column(5));
             string[] kept = column(5);
 
             TestProgram.Field<ComboBox>(page, "cbx_BeginSection").SelectedIndex = 1;
