@@ -121,7 +121,6 @@ namespace 极耳切割
         {
             try
             {
-                jpSheet = (iCardNum == 0) ? helper.sheet1 : helper.sheet2;
                 // The grid's table: edits, generated and reversed rows not yet saved to the sheet.
                 dtSource = (DataTable)DGView.DataSource;
                 JierSizeParams jsParam = new JierSizeParams();
